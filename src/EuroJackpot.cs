@@ -265,6 +265,7 @@ namespace Lottery_C_Sharp
 		{
 			string docPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 			docPath = docPath + "\\Lottery Analyzer Expert CS";
+			Directory.CreateDirectory(docPath);
 			docPath = docPath + "\\LAECS_version.txt";
 
 			string msg = "Please give this a little while to complete.";
@@ -3807,7 +3808,7 @@ namespace Lottery_C_Sharp
 			}
 			start2 = 1;
 			int t2 = combos_all_readnums(start, combos_files[combos_files_total]);
-			all_combos_total = (start + t2);
+			all_combos_total = (start + t2 - 1);
 			all_combos_total = dll_imports.trim_combos_5_all_no_limit(all_combos_nums, all_combos_total, combo_condition, start2);
 		}
 

@@ -1,0 +1,17 @@
+using System;
+using System.Windows.Forms;
+
+namespace Lottery_C_Sharp
+{
+	public class Dialog7_ej_update : Dialog_form
+	{
+		public ListBox listBox2, listBox4, listBox6, listBox13, listBox14, listBox15, listBox16, listBox17, listBox18, listBox1;
+
+		public Dialog7_ej_update() : base("Update EuroJackpot numbers")
+		{
+			add(row(captioned("Month", listBox2 = list(1, 12, true)), captioned("Day", listBox4 = list(1, 31, true)), captioned("Year", listBox6 = list(1990, DateTime.Now.Year, false))));
+			add(row(captioned("1", listBox13 = list(1, 50, false)), captioned("2", listBox14 = list(1, 50, false)), captioned("3", listBox15 = list(1, 50, false)), captioned("4", listBox16 = list(1, 50, false)), captioned("5", listBox17 = list(1, 50, false)), captioned("Euro 1", listBox18 = list(1, 10, false)), captioned("Euro 2", listBox1 = list(1, 10, false))));
+			buttons(true);
+		}
+	}
+}

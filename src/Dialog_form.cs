@@ -1,0 +1,86 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Lottery_C_Sharp
+{
+	// What the dialogs share: their controls laid out top to bottom, each under its caption.
+	public class Dialog_form : Form
+	{
+		private FlowLayoutPanel flow = new FlowLayoutPanel();
+
+		public Dialog_form(string title)
+		{
+			Text = title;
+			AutoSize = true;
+			AutoSizeMode = AutoSizeMode.GrowAndShrink;
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			StartPosition = FormStartPosition.CenterParent;
+			MaximizeBox = false;
+			MinimizeBox = false;
+			flow.FlowDirection = FlowDirection.TopDown;
+			flow.AutoSize = true;
+			flow.Padding = new Padding(8);
+			Controls.Add(flow);
+		}
+
+		protected void add(params Control[] controls)
+		{
+			foreach (Control c in controls)
+			{
+				if (c is Label)
+				{
+					c.AutoSize = true;
+					c.MaximumSize = new Size(640, 0);
+				}
+				flow.Controls.Add(c);
+			}
+		}
+
+		// The control with its caption above it.
+		protected Control captioned(string caption, Control c)
+		{
+			FlowLayoutPanel panel = new FlowLayoutPanel();
+			panel.FlowDirection = FlowDirection.TopDown;
+			panel.AutoSize = true;
+			panel.Controls.Add(new Label() { Text = caption, AutoSize = true });
+			panel.Controls.Add(c);
+			return panel;
+		}
+
+		// The controls side by side.
+		protected Control row(params Control[] controls)
+		{
+			FlowLayoutPanel panel = new FlowLayoutPanel();
+			panel.AutoSize = true;
+			panel.Controls.AddRange(controls);
+			return panel;
+		}
+
+		// A list of the numbers from..to, two digits wide where pad is set.
+		protected ListBox list(int from, int to, bool pad)
+		{
+			ListBox box = new ListBox() { Width = 52, Height = 120 };
+			for (int i = from; i <= to; i++)
+			{
+				box.Items.Add(pad ? i.ToString("00") : i.ToString());
+			}
+			return box;
+		}
+
+		protected void buttons(bool cancel)
+		{
+			Button ok = new Button() { Text = "OK", DialogResult = DialogResult.OK };
+			AcceptButton = ok;
+			if (cancel)
+			{
+				Button cancel_button = new Button() { Text = "Cancel", DialogResult = DialogResult.Cancel };
+				CancelButton = cancel_button;
+				add(row(ok, cancel_button));
+			}
+			else
+			{
+				add(ok);
+			}
+		}
+	}
+}

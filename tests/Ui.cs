@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Lottery_C_Sharp.Tests
+{
+	// Runs the main window on its own thread, clicks its menu items, and answers the message
+	// boxes and dialogs a job shows, in order: a string clicks that button, an Action<Form> fills the form.
+	public static class Ui
+	{
+		public static readonly string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+		public static readonly string Web = Path.Combine(Home, "web");
+		public static readonly List<string> Messages = new List<string>();
+		private static Form1 form1;
+		private static Queue<object> answers;
+		private static string failure;
+
+		// Starts the web stand-in and the main window, once.
+		private static void Start()
+		{
+			if (form1 != null)
+			{
+				return;
+			}
+			Directory.CreateDirectory(Web);
+			Process server = Process.Start(new ProcessStartInfo("web_server.py", "\"" + Web + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+			Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + server.StandardOutput.ReadLine());
+			AppDomain.CurrentDomain.DomainUnload += (s, e) => server.Kill();
+			ManualResetEvent ready = new ManualResetEvent(false);
+			Thread thread = new Thread(() =>
+			{
+				form1 = new Form1();
+				form1.Load += (s, e) => ready.Set();
+				Application.Run(form1);
+			});
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.IsBackground = true;
+			thread.Start();
+			ready.WaitOne();
+			new Thread(Answer) { IsBackground = true }.Start();
+		}
+
+		public static string Game(string folder)
+		{
+			return Path.Combine(Home, "Lottery Analyzer Expert American", "Results Files", folder);
+		}
+
+		public static string Input(string file)
+		{
+			return Path.Combine(Home, "Lottery Analyzer Expert American", "Input Files", file);
+		}
+
+		// Clicks menu > item and waits until the job ends; fails when an answer is missing or left over.
+		public static void Run(string menu, string item, params object[] replies)
+		{
+			Start();
+			Messages.Clear();
+			failure = null;
+			answers = new Queue<object>(replies);
+			ToolStripMenuItem top = form1.menuStrip1.Items.Cast<ToolStripMenuItem>().First(m => m.Text == menu);
+			ToolStripItem click = top.DropDownItems.Cast<ToolStripItem>().First(m => m.Text == item);
+			IAsyncResult done = form1.BeginInvoke((Action)(() => click.PerformClick()));
+			if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(10)))
+			{
+				throw new TimeoutException(item + " did not end; messages: " + string.Join(" | ", Messages));
+			}
+			form1.EndInvoke(done);
+			if (failure != null || answers.Count > 0)
+			{
+				throw new Exception((failure ?? answers.Count + " answers left over") + "; messages: " + string.Join(" | ", Messages));
+			}
+		}
+
+		// Fills a dialog's text boxes by field name and presses OK.
+		public static Action<Form> Fill(params string[] names_and_texts)
+		{
+			return f =>
+			{
+				for (int i = 0; i < names_and_texts.Length; i += 2)
+				{
+					Control c = (Control)f.GetType().GetField(names_and_texts[i]).GetValue(f);
+					if (c is ListBox)
+					{
+						((ListBox)c).SelectedItem = names_and_texts[i + 1];
+					}
+					else
+					{
+						c.Text = names_and_texts[i + 1];
+					}
+				}
+				f.DialogResult = DialogResult.OK;
+			};
+		}
+
+		private static void Answer()
+		{
+			HashSet<Form> answered = new HashSet<Form>();
+			while (true)
+			{
+				Thread.Sleep(100);
+				Form[] forms;
+				try
+				{
+					forms = Application.OpenForms.Cast<Form>().ToArray();
+				}
+				catch (InvalidOperationException)
+				{
+					continue;
+				}
+				foreach (Form f in forms.Where(f => f.Modal && f.Visible && !answered.Contains(f)))
+				{
+					answered.Add(f);
+					f.BeginInvoke((Action)(() => Reply(f)));
+				}
+			}
+		}
+
+		private static void Reply(Form f)
+		{
+			FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+			Messages.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
+			object answer = answers.Count > 0 ? answers.Dequeue() : null;
+			if (answer is string)
+			{
+				Button button = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == (string)answer);
+				if (button != null)
+				{
+					button.PerformClick();
+					return;
+				}
+			}
+			else if (answer is Action<Form>)
+			{
+				((Action<Form>)answer)(f);
+				return;
+			}
+			failure = failure ?? "no answer " + answer + " for " + Messages.Last();
+			f.DialogResult = DialogResult.Cancel;
+		}
+
+		private static IEnumerable<Control> All(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				yield return c;
+				foreach (Control child in All(c))
+				{
+					yield return child;
+				}
+			}
+		}
+	}
+}
