@@ -5,7 +5,7 @@ namespace Lottery_C_Sharp
 {
 	// The number crunching for the combinations, written in C#. Rows and columns are 1-based:
 	// a row holds its N numbers in columns 1..N, the highest match in N+1 and its times in N+2.
-	static class dll_imports
+	public static class dll_imports
 	{
 		public static int trim_combos_5(int[,] combos, int total, int condition)
 		{

@@ -67,7 +67,7 @@ namespace Lottery_C_Sharp.Tests
 			ToolStripMenuItem top = form1.menuStrip1.Items.Cast<ToolStripMenuItem>().First(m => m.Text == menu);
 			ToolStripItem click = top.DropDownItems.Cast<ToolStripItem>().First(m => m.Text == item);
 			IAsyncResult done = form1.BeginInvoke((Action)(() => click.PerformClick()));
-			if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(10)))
+			if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(3)))
 			{
 				throw new TimeoutException(item + " did not end; messages: " + string.Join(" | ", Messages));
 			}
@@ -99,12 +99,66 @@ namespace Lottery_C_Sharp.Tests
 			};
 		}
 
+		// Types a path into a file dialog and presses Open or Save.
+		public static Action<Form> File_name(string path)
+		{
+			return f =>
+			{
+				All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
+				All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+			};
+		}
+
+		// The whole numbers of each line of a result file that starts with one.
+		public static int[][] Rows(string path)
+		{
+			int n;
+			return File.ReadLines(path).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+				.Where(t => t.Length > 0 && int.TryParse(t[0], out n))
+				.Select(t => t.Where(w => int.TryParse(w, out n)).Select(int.Parse).ToArray()).ToArray();
+		}
+
+		// The main numbers of each draw of a numbers file.
+		public static int[][] Draws(string path, int count)
+		{
+			return File.ReadLines(path).Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(2).Take(count).Select(int.Parse).ToArray()).ToArray();
+		}
+
+		// Rows of (set, n numbers, highest match, times): no two share more than condition numbers,
+		// the matches are those of the draws, and the rows are in order of highest match, times, numbers.
+		public static void Trimmed_and_sorted(int[][] rows, int n, int condition, int[][] draws)
+		{
+			Xunit.Assert.NotEmpty(rows);
+			for (int i = 0; i < rows.Length; i++)
+			{
+				int[] set = rows[i].Skip(1).Take(n).ToArray();
+				for (int j = 0; j < i; j++)
+				{
+					Xunit.Assert.True(set.Intersect(rows[j].Skip(1).Take(n)).Count() <= condition, "rows " + j + " and " + i + " share too many numbers");
+				}
+				int[] found = draws.Select(d => d.Intersect(set).Count()).ToArray();
+				Xunit.Assert.Equal(new[] { found.Max(), found.Count(f => f == found.Max()) }, new[] { rows[i][n + 1], rows[i][n + 2] });
+				if (i > 0)
+				{
+					int[] key = new[] { rows[i][n + 1], rows[i][n + 2] }.Concat(set).ToArray();
+					int[] before = new[] { rows[i - 1][n + 1], rows[i - 1][n + 2] }.Concat(rows[i - 1].Skip(1).Take(n)).ToArray();
+					Xunit.Assert.True(Compare(before, key) <= 0, "rows " + (i - 1) + " and " + i + " are out of order");
+				}
+			}
+		}
+
+		private static int Compare(int[] a, int[] b)
+		{
+			return a.Zip(b, (x, y) => x.CompareTo(y)).FirstOrDefault(c => c != 0);
+		}
+
 		private static void Answer()
 		{
 			HashSet<Form> answered = new HashSet<Form>();
 			while (true)
 			{
 				Thread.Sleep(100);
+				answered.RemoveWhere(f => !f.Visible);
 				Form[] forms;
 				try
 				{
@@ -138,8 +192,15 @@ namespace Lottery_C_Sharp.Tests
 			}
 			else if (answer is Action<Form>)
 			{
-				((Action<Form>)answer)(f);
-				return;
+				try
+				{
+					((Action<Form>)answer)(f);
+					return;
+				}
+				catch (Exception e)
+				{
+					failure = failure ?? e.ToString();
+				}
 			}
 			failure = failure ?? "no answer " + answer + " for " + Messages.Last();
 			f.DialogResult = DialogResult.Cancel;
