@@ -511,8 +511,7 @@ namespace Lottery_C_Sharp
         {
             string Folder1 = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             Folder1 = Folder1 + "\\Lottery Analyzer Expert CS";
-            appPath = Folder1;
-            string oldFolder = appPath + "\\em";
+            string oldFolder = Folder1 + "\\em";
 
             OpenFileDialog fileDialog1 = new OpenFileDialog();
             fileDialog1.InitialDirectory = oldFolder;
@@ -826,6 +825,7 @@ namespace Lottery_C_Sharp
         {
             string Folder1 = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             Folder1 = Folder1 + "\\Lottery Analyzer Expert CS European";
+            Directory.CreateDirectory(Folder1);
             string path = Folder1 + "\\LAECS_Euro_version.txt";
 
             string s = "Please give this a little while to complete.";
@@ -4273,7 +4273,7 @@ namespace Lottery_C_Sharp
             }
             last = 1;
             int j2 = combos_all_readnums(start, combos_files[combos_files_total]);
-            all_combos_total = start + j2;
+            all_combos_total = start + j2 - 1;
             int ret2 = dll_imports.trim_combos_5_all_no_limit(all_combos_nums, all_combos_total, combo_condition, last);
             all_combos_total = ret2;
         }

@@ -23,6 +23,16 @@ namespace Lottery_C_Sharp
 			item(ej, "Check for updates", () => new EuroJackpot(this).check_for_updates());
 			item(ej, "Probability", () => { var g = new EuroJackpot(this); g.probability(); g.probability_output(); notepad(EuroJackpot.appPath + "\\powerballprobability.txt"); });
 			item(ej, "Random combinations", () => { new EuroJackpot(this).combos_random(); notepad(EuroJackpot.appPath + "\\powerballcombosrandomall.txt"); });
+
+			ToolStripMenuItem em = game_menu("EuroMillions", () => new EuroMillions(this), EuroMillions.RNG_LIMIT, true);
+			item(em, "Check for updates", () => new EuroMillions(this).check_for_updates());
+			item(em, "Probability", () => { var g = new EuroMillions(this); g.probability(); g.probability_output(); notepad(EuroMillions.appPath + "\\powerballprobability.txt"); });
+			item(em, "Random combinations", () => { new EuroMillions(this).combos_random(); notepad(EuroMillions.appPath + "\\powerballcombosrandomall.txt"); });
+
+			ToolStripMenuItem tools = new ToolStripMenuItem("Tools");
+			menuStrip1.Items.Add(tools);
+			item(tools, "Convert EuroJackpot results file", () => new EuroMillions(this).process_ej());
+			item(tools, "Convert EuroMillions results file", () => new EuroMillions(this).process_em());
 		}
 
 		// The items every game's menu has; game() makes a fresh game object for each click.

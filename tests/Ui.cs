@@ -12,7 +12,8 @@ using System.Windows.Forms;
 namespace Lottery_C_Sharp.Tests
 {
 	// Runs the main window on its own thread, clicks its menu items, and answers the message
-	// boxes and dialogs a job shows, in order: a string clicks that button, an Action<Form> fills the form.
+	// boxes and dialogs a job shows, in order: a string clicks that button, an Action<Form> fills
+	// the form. A message box with only an OK button is pressed without an answer.
 	public static class Ui
 	{
 		public static readonly string Home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
@@ -180,6 +181,12 @@ namespace Lottery_C_Sharp.Tests
 		{
 			FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 			Messages.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
+			Button[] buttons = All(f).OfType<Button>().ToArray();
+			if (text != null && buttons.Length == 1)
+			{
+				buttons[0].PerformClick();
+				return;
+			}
 			object answer = answers.Count > 0 ? answers.Dequeue() : null;
 			if (answer is string)
 			{
