@@ -29,6 +29,8 @@ namespace Lottery_C_Sharp
 			item(em, "Probability", () => { var g = new EuroMillions(this); g.probability(); g.probability_output(); notepad(EuroMillions.appPath + "\\powerballprobability.txt"); });
 			item(em, "Random combinations", () => { new EuroMillions(this).combos_random(); notepad(EuroMillions.appPath + "\\powerballcombosrandomall.txt"); });
 
+			game_menu("Lucky For Life", () => new LuckyForLife(this), LuckyForLife.RNG_LIMIT, true);
+
 			ToolStripMenuItem tools = new ToolStripMenuItem("Tools");
 			menuStrip1.Items.Add(tools);
 			item(tools, "Convert EuroJackpot results file", () => new EuroMillions(this).process_ej());

@@ -3230,7 +3230,7 @@ namespace Lottery_C_Sharp
             }
             temp_last = 1;
             temp_total = combos_all_readnums(temp_line, combos_files[combos_files_total]);
-            all_combos_total = temp_line + temp_total;
+            all_combos_total = temp_line + temp_total - 1;
             all_combos_total = dll_imports.trim_combos_5_all_no_limit(all_combos_nums, all_combos_total, combo_condition, temp_last);
         }
 

@@ -22,6 +22,12 @@ namespace Lottery_C_Sharp.Tests
 		protected abstract string Appended_line { get; }
 		protected abstract string Matches_of_the_last_draw { get; }
 
+		// The web host of the numbers files and the stored combinations.
+		protected virtual string Host
+		{
+			get { return "numbers.example"; }
+		}
+
 		protected virtual string[] Reports
 		{
 			get { return new[] { "numbersanalysis.txt", "numbersranks.txt", "numbersranksaverages.txt", "gameballanalysis.txt" }; }
@@ -50,7 +56,7 @@ namespace Lottery_C_Sharp.Tests
 		[Fact]
 		public void Update_numbers_downloads_the_input_file()
 		{
-			string served = Path.Combine(Ui.Web, "numbers.example", "numbers", Input_file);
+			string served = Path.Combine(Ui.Web, Host, "numbers", Input_file);
 			Directory.CreateDirectory(Path.GetDirectoryName(served));
 			File.WriteAllText(served, File.ReadAllText(Seed) + Appended_line + "\n");
 			Ui.Run(Menu, "Update numbers", "Yes");
@@ -180,7 +186,7 @@ namespace Lottery_C_Sharp.Tests
 			string stored = Path.Combine(Ui.Home, "zip");
 			Directory.CreateDirectory(stored);
 			File.WriteAllText(Path.Combine(stored, Prefix + "_stored.txt"), "Stored sets\n1      " + Set(0, 0, 0, 30) + "    Matches 1 numbers 9 numbers of times\n2      " + Set(0, 0, 0, 1) + "    Matches 2 numbers 3 numbers of times\n");
-			string zip = Path.Combine(Ui.Web, "numbers.example", "numbers", "CombosAll-Amer.zip");
+			string zip = Path.Combine(Ui.Web, Host, "numbers", "CombosAll-Amer.zip");
 			Directory.CreateDirectory(Path.GetDirectoryName(zip));
 			File.Delete(zip);
 			ZipFile.CreateFromDirectory(stored, zip);
