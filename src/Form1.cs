@@ -31,6 +31,10 @@ namespace Lottery_C_Sharp
 
 			game_menu("Lucky For Life", () => new LuckyForLife(this), LuckyForLife.RNG_LIMIT, true);
 
+			ToolStripMenuItem ms = game_menu("Mega Sena", () => new MegaSena(this), MegaSena.RNG_LIMIT, false);
+			item(ms, "Check for updates", () => new MegaSena(this).check_for_updates());
+			item(ms, "Probability", () => { var g = new MegaSena(this); g.probability(); g.probability_output(); notepad(MegaSena.appPath + "\\PB_probability.txt"); });
+
 			ToolStripMenuItem tools = new ToolStripMenuItem("Tools");
 			menuStrip1.Items.Add(tools);
 			item(tools, "Convert EuroJackpot results file", () => new EuroMillions(this).process_ej());

@@ -244,6 +244,7 @@ namespace Lottery_C_Sharp
         {
             string filename = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             filename += "\\Lottery Analyzer Expert CS Australian";
+            Directory.CreateDirectory(filename);
             filename += "\\LAECS_Aus_version.txt";
             string message = "Please give this a little while to complete.";
 
@@ -3756,7 +3757,7 @@ namespace Lottery_C_Sharp
             }
             sort = 0;
             j = combos_all_readnums(0, count, combos_files[combos_files_total]);
-            all_combos_total = count + j;
+            all_combos_total = count + j - 1;
             all_combos_total = dll_imports.trim_combos_6_all(all_combos_nums, all_combos_total, combo_condition, sort);
             output_path = path + "_" + combos_files_total_all.ToString();
             combos_output_all_nums2(output_path, begin);

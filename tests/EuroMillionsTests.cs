@@ -18,7 +18,12 @@ namespace Lottery_C_Sharp.Tests
 		protected override string Version { get { return "1.60"; } }
 		protected override string Version_file { get { return "software.example/LAECS_Euro_version.txt"; } }
 		protected override string Probability_file { get { return Path.Combine(Ui.Home, "Lottery Analyzer Expert American", "powerballprobability.txt"); } }
-		protected override string Random_combinations_file { get { return Path.Combine(Ui.Home, "Lottery Analyzer Expert American", "powerballcombosrandomall.txt"); } }
+
+		[Fact]
+		public void Random_combinations_writes_the_sets_trimmed_and_matched()
+		{
+			Random_combinations_are_trimmed_and_matched(Path.Combine(Ui.Home, "Lottery Analyzer Expert American", "powerballcombosrandomall.txt"));
+		}
 
 		[Fact]
 		public void Convert_EuroJackpot_results_file_writes_each_draw_in_the_numbers_layout()

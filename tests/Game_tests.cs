@@ -153,6 +153,20 @@ namespace Lottery_C_Sharp.Tests
 			Ui.Trimmed_and_sorted(Ui.Rows(Path.Combine(Folder, file)), Numbers, 1, Ui.Draws(Seed, Numbers));
 		}
 
+		// Random combinations (EuroJackpot, EuroMillions, Powerball): the sets are trimmed to two shared numbers and matched.
+		protected void Random_combinations_are_trimmed_and_matched(string file)
+		{
+			File.Delete(file);
+			Ui.Run(Menu, "Random combinations");
+			Ui.Trimmed_and_sorted(Ui.Rows(file), Numbers, 2, Ui.Draws(Seed, Numbers));
+		}
+
+		// The file All combinations writes for the match input 1.
+		protected virtual string All_combinations_result
+		{
+			get { return Prefix + "_combos_all_Matches_1_*"; }
+		}
+
 		// Sets of numbers: the first row of each, and the rows from 'from' on, joined by spaces.
 		private string Set(int first, int second, int third, int from)
 		{
@@ -169,12 +183,12 @@ namespace Lottery_C_Sharp.Tests
 			File.WriteAllText(Path.Combine(numbers, Prefix + "_combosall_nums_1.txt"), "1  " + kept1 + "\n2  " + Set(1, 2, 0, 3 * n + 1) + "\n3  " + kept2 + "\n");
 			File.WriteAllText(Path.Combine(numbers, Prefix + "_combosall_nums_2.txt"), "4  " + Set(1, n + 1, n + 2, 4 * n) + "\n5  " + kept3 + "\n");
 			File.WriteAllText(Path.Combine(numbers, Index_file), "5\n\\" + Prefix + "_combosall_nums_1.txt\n\\" + Prefix + "_combosall_nums_2.txt\n");
-			foreach (string old in Directory.GetFiles(Path.Combine(Ui.Home, "Lottery Numbers All"), Prefix + "_combos_all_Matches_1_*"))
+			foreach (string old in Directory.GetFiles(Path.Combine(Ui.Home, "Lottery Numbers All"), All_combinations_result))
 			{
 				File.Delete(old);
 			}
 			Ui.Run(Menu, "All combinations", "No", Ui.Fill("Matches", "1"));
-			string result = Directory.GetFiles(Path.Combine(Ui.Home, "Lottery Numbers All"), Prefix + "_combos_all_Matches_1_*").Single();
+			string result = Directory.GetFiles(Path.Combine(Ui.Home, "Lottery Numbers All"), All_combinations_result).Single();
 			int[][] rows = Ui.Rows(result);
 			Assert.Equal(new[] { kept1, kept2, kept3 }.OrderBy(s => s), rows.Select(r => string.Join(" ", r.Skip(1).Take(n))).OrderBy(s => s));
 			Ui.Trimmed_and_sorted(rows, n, 1, Ui.Draws(Seed, n));
@@ -213,13 +227,12 @@ namespace Lottery_C_Sharp.Tests
 		}
 	}
 
-	// The jobs of the games whose menu also has Check for updates, Probability and Random combinations.
+	// The jobs of the games whose menu also has Check for updates and Probability.
 	public abstract class Game_with_updates_tests : Game_tests
 	{
 		protected abstract string Version_file { get; }
 		protected abstract string Version { get; }
 		protected abstract string Probability_file { get; }
-		protected abstract string Random_combinations_file { get; }
 
 		[Fact]
 		public void Check_for_updates_compares_the_served_version()
@@ -242,12 +255,5 @@ namespace Lottery_C_Sharp.Tests
 			Assert.True(File.ReadLines(Probability_file).Count() > Highest_number);
 		}
 
-		[Fact]
-		public void Random_combinations_writes_the_sets_trimmed_and_matched()
-		{
-			File.Delete(Random_combinations_file);
-			Ui.Run(Menu, "Random combinations");
-			Ui.Trimmed_and_sorted(Ui.Rows(Random_combinations_file), Numbers, 2, Ui.Draws(Seed, Numbers));
-		}
 	}
 }

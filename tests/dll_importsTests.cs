@@ -85,5 +85,20 @@ namespace Lottery_C_Sharp.Tests
 			Assert.Equal(new[] { 3, 1 }, new[] { max_nums[1, 1], max_nums[1, 2] });
 			Assert.Equal(new[] { 1.5f, 25, 25, 25, 25, 0, 0 }, new[] { pcts[1, 1], pcts[1, 2], pcts[1, 3], pcts[1, 4], pcts[1, 5], pcts[1, 6], pcts[1, 7] });
 		}
+
+		[Fact]
+		public void Six_and_seven_number_sets_keep_their_matches_in_columns_N_plus_1_and_N_plus_2()
+		{
+			int[,] nums = Combos(8, new[] { 1, 2, 3, 4, 5, 6, 7 }, new[] { 1, 2, 3, 4, 5, 6, 8 });
+			int[,] six = Combos(9, new[] { 1, 2, 3, 4, 5, 6 }, new[] { 1, 2, 3, 4, 5, 9 }, new[] { 11, 12, 13, 14, 15, 16 });
+			Assert.Equal(2, dll_imports.trim_combos_6_all(six, 3, 4, 1));
+			dll_imports.matches_combos_6_all(six, 2, 2, nums);
+			Assert.Equal(new[] { 11, 12, 13, 14, 15, 16, 0, 2 }, Row(six, 1, 8));
+			Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 6, 2 }, Row(six, 2, 8));
+			int[,] seven = Combos(10, new[] { 1, 2, 3, 4, 5, 6, 7 }, new[] { 8, 9, 10, 11, 12, 13, 14 });
+			dll_imports.matches_combos_7(seven, 2, 2, nums);
+			Assert.Equal(new[] { 8, 9, 10, 11, 12, 13, 14, 1, 1 }, Row(seven, 1, 9));
+			Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 7, 1 }, Row(seven, 2, 9));
+		}
 	}
 }
