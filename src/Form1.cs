@@ -35,6 +35,8 @@ namespace Lottery_C_Sharp
 			item(ms, "Check for updates", () => new MegaSena(this).check_for_updates());
 			item(ms, "Probability", () => { var g = new MegaSena(this); g.probability(); g.probability_output(); notepad(MegaSena.appPath + "\\PB_probability.txt"); });
 
+			game_menu("Mega Millions", () => new Megamillions(this), Megamillions.RNG_LIMIT, true);
+
 			ToolStripMenuItem tools = new ToolStripMenuItem("Tools");
 			menuStrip1.Items.Add(tools);
 			item(tools, "Convert EuroJackpot results file", () => new EuroMillions(this).process_ej());

@@ -3777,7 +3777,7 @@ ProgressChangedEventArgs e)
             }
             pass = 1;
             temp_total = combos_all_readnums(prev_total, combos_files[combos_files_total]);
-            all_combos_total = temp_total + prev_total;
+            all_combos_total = temp_total + prev_total - 1;
             all_combos_total = dll_imports.trim_combos_5_all_limit(all_combos_nums, all_combos_total, combo_condition, limit, count, pass);
         }
 
@@ -5040,6 +5040,7 @@ ProgressChangedEventArgs e)
                             sortnums[i, 2] = sortnums[j, 2];
                             sortnums[j, 1] = k;
                             sortnums[j, 2] = t;
+                            t = 1;
                         }
                     }
                 }
@@ -5386,6 +5387,7 @@ ProgressChangedEventArgs e)
                                 sortnums[j, 2] = sortnums[k, 2];
                                 sortnums[k, 1] = l;
                                 sortnums[k, 2] = t;
+                                l = 1;
                             }
                         }
                     }

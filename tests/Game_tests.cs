@@ -22,6 +22,12 @@ namespace Lottery_C_Sharp.Tests
 		protected abstract string Appended_line { get; }
 		protected abstract string Matches_of_the_last_draw { get; }
 
+		// The numbers above this are ranked after the others (Mega Millions, Powerball).
+		protected virtual int Ranked_apart_above
+		{
+			get { return Highest_number; }
+		}
+
 		// The web host of the numbers files and the stored combinations.
 		protected virtual string Host
 		{
@@ -99,7 +105,10 @@ namespace Lottery_C_Sharp.Tests
 			int[][] rows = Ui.Rows(Path.Combine(Folder, "sortnums.txt"));
 			Assert.Equal(Highest_number, rows.Select(r => r[1]).Distinct().Count());
 			Assert.Equal(10 * Numbers, rows.Sum(r => r[2]));
-			Assert.True(rows.Select(r => r[2]).SequenceEqual(rows.Select(r => r[2]).OrderBy(t => t)));
+			foreach (int[][] group in new[] { rows.Where(r => r[1] <= Ranked_apart_above).ToArray(), rows.Where(r => r[1] > Ranked_apart_above).ToArray() })
+			{
+				Assert.True(group.Select(r => r[2]).SequenceEqual(group.Select(r => r[2]).OrderBy(t => t)));
+			}
 		}
 
 		[Fact]
@@ -161,6 +170,17 @@ namespace Lottery_C_Sharp.Tests
 			Ui.Trimmed_and_sorted(Ui.Rows(file), Numbers, 2, Ui.Draws(Seed, Numbers));
 		}
 
+		// What All combinations and Random analysis are given: a match of 1, and for some games a limit.
+		protected virtual string[] All_combinations_input
+		{
+			get { return new[] { "Matches", "1" }; }
+		}
+
+		protected virtual string[] Random_analysis_input
+		{
+			get { return new[] { "RandomNumbers", "1000", "Match", "1" }; }
+		}
+
 		// The file All combinations writes for the match input 1.
 		protected virtual string All_combinations_result
 		{
@@ -187,7 +207,7 @@ namespace Lottery_C_Sharp.Tests
 			{
 				File.Delete(old);
 			}
-			Ui.Run(Menu, "All combinations", "No", Ui.Fill("Matches", "1"));
+			Ui.Run(Menu, "All combinations", "No", Ui.Fill(All_combinations_input));
 			string result = Directory.GetFiles(Path.Combine(Ui.Home, "Lottery Numbers All"), All_combinations_result).Single();
 			int[][] rows = Ui.Rows(result);
 			Assert.Equal(new[] { kept1, kept2, kept3 }.OrderBy(s => s), rows.Select(r => string.Join(" ", r.Skip(1).Take(n))).OrderBy(s => s));
@@ -213,7 +233,7 @@ namespace Lottery_C_Sharp.Tests
 		public void Random_analysis_writes_the_matches_of_each_draw()
 		{
 			File.Delete(Path.Combine(Folder, "randomanalyze.txt"));
-			Ui.Run(Menu, "Random analysis", Ui.Fill("RandomNumbers", "1000", "Match", "1"));
+			Ui.Run(Menu, "Random analysis", Ui.Fill(Random_analysis_input));
 			Assert.Equal(Draws, Ui.Rows(Path.Combine(Folder, "randomanalyze.txt")).Length);
 		}
 
