@@ -37,6 +37,8 @@ namespace Lottery_C_Sharp
 
 			game_menu("Mega Millions", () => new Megamillions(this), Megamillions.RNG_LIMIT, true);
 
+			game_menu("Oz Lotto", () => new OzLotto(this), OzLotto.RNG_LIMIT, true);
+
 			ToolStripMenuItem tools = new ToolStripMenuItem("Tools");
 			menuStrip1.Items.Add(tools);
 			item(tools, "Convert EuroJackpot results file", () => new EuroMillions(this).process_ej());

@@ -3355,7 +3355,7 @@ namespace Lottery_C_Sharp
             }
             sort = 1;
             temp_total = combos_all_readnums(start, combos_files[combos_files_total]);
-            all_combos_total = start + temp_total;
+            all_combos_total = start + temp_total - 1;
             all_combos_total = dll_imports.trim_combos_7_all(all_combos_nums, all_combos_total, combo_condition, sort);
         }
         public void combos_trim4(int combo_condition)
@@ -4527,6 +4527,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= 45; i++)
             {
                 numstotal[i] = 0;
+                xballtotal[i] = 0;
             }
             for (i = draws; i >= draws - sortdraws + 1; i--)
             {
@@ -4534,11 +4535,15 @@ namespace Lottery_C_Sharp
                 {
                     numstotal[nums[i, j]]++;
                 }
+                xballtotal[xball[i]]++;
+                xballtotal[xball2[i]]++;
             }
             for (i = 1; i <= 45; i++)
             {
                 sortnums[i, 1] = i;
                 sortnums[i, 2] = numstotal[i];
+                sortxball[i, 1] = i;
+                sortxball[i, 2] = xballtotal[i];
 
             }
             for (i = 1; i <= 45; i++)
@@ -4555,6 +4560,15 @@ namespace Lottery_C_Sharp
                         sortnums[i, 2] = sortnums[j, 2];
                         sortnums[j, 1] = t1;
                         sortnums[j, 2] = t2;
+                    }
+                    if (sortxball[i, k] > sortxball[j, k])
+                    {
+                        var t1 = sortxball[i, 1];
+                        var t2 = sortxball[i, 2];
+                        sortxball[i, 1] = sortxball[j, 1];
+                        sortxball[i, 2] = sortxball[j, 2];
+                        sortxball[j, 1] = t1;
+                        sortxball[j, 2] = t2;
                     }
                 }
 

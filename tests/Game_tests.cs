@@ -28,6 +28,18 @@ namespace Lottery_C_Sharp.Tests
 			get { return Highest_number; }
 		}
 
+		// How many numbers Check my numbers takes: all of a draw's but for Oz Lotto's supplementaries.
+		protected virtual int Numbers_checked
+		{
+			get { return Last_seed_draw.Length - 2; }
+		}
+
+		// Whether update() asks again after an empty choice in its dialog (Oz Lotto stops).
+		protected virtual bool Asks_again
+		{
+			get { return true; }
+		}
+
 		// The web host of the numbers files and the stored combinations.
 		protected virtual string Host
 		{
@@ -73,8 +85,13 @@ namespace Lottery_C_Sharp.Tests
 		[Fact]
 		public void Update_numbers_by_hand_appends_a_draw_and_asks_again_for_an_empty_choice()
 		{
-			Ui.Run(Menu, "Update numbers", "No", Ui.Fill(Update_choices.Take(2).ToArray()), Ui.Fill(Update_choices));
+			Action<Form> empty = Ui.Fill(Update_choices.Take(2).ToArray()), draw = Ui.Fill(Update_choices);
+			Ui.Run(Menu, "Update numbers", Asks_again ? new object[] { "No", empty, draw } : new object[] { "No", empty });
 			Assert.Equal("You must select a month, day, year and numbers", Ui.Messages[2]);
+			if (!Asks_again)
+			{
+				Ui.Run(Menu, "Update numbers", "No", draw);
+			}
 			Assert.Equal(Appended_line, File.ReadLines(Ui.Input(Input_file)).Last());
 			File.Delete(Ui.Input(Input_file));
 		}
@@ -122,7 +139,7 @@ namespace Lottery_C_Sharp.Tests
 		[Fact]
 		public void Check_my_numbers_refuses_numbers_out_of_range_and_finds_the_last_draw()
 		{
-			string[] numbers = Last_seed_draw.Skip(2).ToArray();
+			string[] numbers = Last_seed_draw.Skip(2).Take(Numbers_checked).ToArray();
 			string out_of_range = (Highest_number + 1) + " " + string.Join(" ", numbers.Skip(1));
 			Ui.Run(Menu, "Check my numbers", Ui.Fill("textBox1", out_of_range), Ui.Fill("textBox1", string.Join(" ", numbers)));
 			Assert.Equal(new[] { "Dialog1", "Dialog1" }, Ui.Messages.Where(m => m == "Dialog1"));
