@@ -39,6 +39,11 @@ namespace Lottery_C_Sharp
 
 			game_menu("Oz Lotto", () => new OzLotto(this), OzLotto.RNG_LIMIT, true);
 
+			ToolStripMenuItem pb = game_menu("Powerball", () => new Powerball(this), Powerball.RNG_LIMIT, true);
+			item(pb, "Check for updates", () => new Powerball(this).check_for_updates());
+			item(pb, "Probability", () => { var g = new Powerball(this); g.probability(); g.probability_output(); notepad(Powerball.appPath + "\\PB_probability.txt"); });
+			item(pb, "Random combinations", () => { var g = new Powerball(this); g.combos_random(); notepad(g.outputFolderGame + "combosrandomall.txt"); });
+
 			ToolStripMenuItem tools = new ToolStripMenuItem("Tools");
 			menuStrip1.Items.Add(tools);
 			item(tools, "Convert EuroJackpot results file", () => new EuroMillions(this).process_ej());

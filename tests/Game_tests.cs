@@ -236,13 +236,13 @@ namespace Lottery_C_Sharp.Tests
 		{
 			string stored = Path.Combine(Ui.Home, "zip");
 			Directory.CreateDirectory(stored);
-			File.WriteAllText(Path.Combine(stored, Prefix + "_stored.txt"), "Stored sets\n1      " + Set(0, 0, 0, 30) + "    Matches 1 numbers 9 numbers of times\n2      " + Set(0, 0, 0, 1) + "    Matches 2 numbers 3 numbers of times\n");
+			File.WriteAllText(Path.Combine(stored, Prefix + "_combos_stored.txt"), "Stored sets\n1      " + Set(0, 0, 0, 30) + "    Matches 1 numbers 9 numbers of times\n2      " + Set(0, 0, 0, 1) + "    Matches 2 numbers 3 numbers of times\n");
 			string zip = Path.Combine(Ui.Web, Host, "numbers", "CombosAll-Amer.zip");
 			Directory.CreateDirectory(Path.GetDirectoryName(zip));
 			File.Delete(zip);
 			ZipFile.CreateFromDirectory(stored, zip);
 			string sorted = Path.Combine(Ui.Home, Prefix + "_sorted.txt");
-			Ui.Run(Menu, "All combinations", "Yes", "Yes", Ui.File_name(Ui.Input("CombosAll/" + Prefix + "_stored.txt")), "Yes", "No", Ui.File_name(sorted), "No", "No");
+			Ui.Run(Menu, "All combinations", "Yes", "Yes", Ui.File_name(Ui.Input("CombosAll/" + Prefix + "_combos_stored.txt")), "Yes", "No", Ui.File_name(sorted), "No", "No");
 			Assert.Equal(new[] { "1 " + Set(0, 0, 0, 1) + " 2 3", "2 " + Set(0, 0, 0, 30) + " 1 9" }, Ui.Rows(sorted).Select(r => string.Join(" ", r)));
 		}
 
