@@ -11,16 +11,28 @@ namespace Lottery_C_Sharp
 		public Dialog_form(string title)
 		{
 			Text = title;
-			AutoSize = true;
-			AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			StartPosition = FormStartPosition.CenterParent;
 			MaximizeBox = false;
 			MinimizeBox = false;
-			flow.FlowDirection = FlowDirection.TopDown;
-			flow.AutoSize = true;
 			flow.Padding = new Padding(8);
-			Controls.Add(flow);
+			Controls.Add(panel(flow, FlowDirection.TopDown));
+		}
+
+		// The window fits its controls, with the texts the game code has written into them.
+		protected override void OnLoad(System.EventArgs e)
+		{
+			ClientSize = flow.GetPreferredSize(Size.Empty);
+			base.OnLoad(e);
+		}
+
+		private static FlowLayoutPanel panel(FlowLayoutPanel p, FlowDirection direction)
+		{
+			p.FlowDirection = direction;
+			p.WrapContents = false;
+			p.AutoSize = true;
+			p.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+			return p;
 		}
 
 		protected void add(params Control[] controls)
@@ -39,21 +51,18 @@ namespace Lottery_C_Sharp
 		// The control with its caption above it.
 		protected Control captioned(string caption, Control c)
 		{
-			FlowLayoutPanel panel = new FlowLayoutPanel();
-			panel.FlowDirection = FlowDirection.TopDown;
-			panel.AutoSize = true;
-			panel.Controls.Add(new Label() { Text = caption, AutoSize = true });
-			panel.Controls.Add(c);
-			return panel;
+			FlowLayoutPanel p = panel(new FlowLayoutPanel(), FlowDirection.TopDown);
+			p.Controls.Add(new Label() { Text = caption, AutoSize = true });
+			p.Controls.Add(c);
+			return p;
 		}
 
 		// The controls side by side.
 		protected Control row(params Control[] controls)
 		{
-			FlowLayoutPanel panel = new FlowLayoutPanel();
-			panel.AutoSize = true;
-			panel.Controls.AddRange(controls);
-			return panel;
+			FlowLayoutPanel p = panel(new FlowLayoutPanel(), FlowDirection.LeftToRight);
+			p.Controls.AddRange(controls);
+			return p;
 		}
 
 		// A list of the numbers from..to, two digits wide where pad is set.

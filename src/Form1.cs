@@ -14,7 +14,7 @@ namespace Lottery_C_Sharp
 		public Form1()
 		{
 			Text = "Lottery Analyzer Expert";
-			ClientSize = new Size(720, 420);
+			ClientSize = new Size(900, 420);
 			menuStrip1 = new MenuStrip();
 			MainMenuStrip = menuStrip1;
 			Controls.Add(menuStrip1);
