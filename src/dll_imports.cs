@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Lottery_C_Sharp
@@ -109,28 +110,30 @@ namespace Lottery_C_Sharp
 
 		// Keeps, in order, each row that shares no more than condition numbers with every row kept
 		// before it (condition below 0: no match trimming) and has no more than count numbers above limit.
+		// A row shares more than condition numbers with a kept row when one of its sets of
+		// condition + 1 numbers stands in that row, so the sets of the kept rows are looked up.
 		private static int trim(int[,] combos, int total, int condition, int limit, int count, int n)
 		{
-			ulong[] low = new ulong[total + 1];
-			ulong[] high = new ulong[total + 1];
+			HashSet<long> kept_sets = new HashSet<long>();
+			int[] row = new int[n];
 			int kept = 0;
 			for (int i = 1; i <= total; i++)
 			{
-				ulong row_low, row_high;
-				mask(combos, i, n, out row_low, out row_high);
-				bool keep = limit <= 0 || above(combos, i, n, limit) <= count;
-				for (int k = 1; keep && condition >= 0 && k <= kept; k++)
+				for (int c = 0; c < n; c++)
 				{
-					if (shared(row_low & low[k], row_high & high[k]) > condition)
-					{
-						keep = false;
-					}
+					row[c] = combos[i, c + 1];
 				}
+				Array.Sort(row);
+				List<long> sets = new List<long>();
+				if (condition >= 0)
+				{
+					subsets(row, 0, condition + 1, 0, sets);
+				}
+				bool keep = (limit <= 0 || above(combos, i, n, limit) <= count) && !sets.Any(kept_sets.Contains);
 				if (keep)
 				{
 					kept++;
-					low[kept] = row_low;
-					high[kept] = row_high;
+					kept_sets.UnionWith(sets);
 					for (int c = 0; c < combos.GetLength(1); c++)
 					{
 						combos[kept, c] = combos[i, c];
@@ -138,6 +141,21 @@ namespace Lottery_C_Sharp
 				}
 			}
 			return kept;
+		}
+
+		// Adds each set of k numbers of the sorted row from index 'from' on, with the numbers
+		// already taken in 'set' (base 128), to sets.
+		private static void subsets(int[] row, int from, int k, long set, List<long> sets)
+		{
+			if (k == 0)
+			{
+				sets.Add(set);
+				return;
+			}
+			for (int i = from; i <= row.Length - k; i++)
+			{
+				subsets(row, i + 1, k - 1, set * 128 + row[i], sets);
+			}
 		}
 
 		// Sorts rows 1..total by numbers, or first by highest match and its times, moving whole rows.
@@ -234,7 +252,7 @@ namespace Lottery_C_Sharp
 			}
 		}
 
-		// The numbers of a row as bits: 1..63 in low, 64..127 in high.
+		// The numbers of a row as bits, for counting the numbers two rows share: 1..63 in low, 64..127 in high.
 		private static void mask(int[,] array, int row, int n, out ulong low, out ulong high)
 		{
 			low = 0;
