@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace Lottery_C_Sharp
@@ -9,7 +8,7 @@ namespace Lottery_C_Sharp
 
 		public Dialog6_em_update() : base("Update EuroMillions numbers")
 		{
-			add(row(captioned("Month", listBox1 = list(1, 12, true)), captioned("Day", listBox3 = list(1, 31, true)), captioned("Year", listBox5 = list(1990, DateTime.Now.Year, false))));
+			add(date_row(out listBox1, out listBox3, out listBox5));
 			add(row(captioned("1", listBox7 = list(1, 50, false)), captioned("2", listBox8 = list(1, 50, false)), captioned("3", listBox9 = list(1, 50, false)), captioned("4", listBox10 = list(1, 50, false)), captioned("5", listBox11 = list(1, 50, false)), captioned("Star 1", listBox12 = list(1, 12, false)), captioned("Star 2", listBox2 = list(1, 12, false))));
 			buttons(true);
 		}

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 
 namespace Lottery_C_Sharp
@@ -9,7 +8,7 @@ namespace Lottery_C_Sharp
 
 		public Dialog7_ej_update() : base("Update EuroJackpot numbers")
 		{
-			add(row(captioned("Month", listBox2 = list(1, 12, true)), captioned("Day", listBox4 = list(1, 31, true)), captioned("Year", listBox6 = list(1990, DateTime.Now.Year, false))));
+			add(date_row(out listBox2, out listBox4, out listBox6));
 			add(row(captioned("1", listBox13 = list(1, 50, false)), captioned("2", listBox14 = list(1, 50, false)), captioned("3", listBox15 = list(1, 50, false)), captioned("4", listBox16 = list(1, 50, false)), captioned("5", listBox17 = list(1, 50, false)), captioned("Euro 1", listBox18 = list(1, 10, false)), captioned("Euro 2", listBox1 = list(1, 10, false))));
 			buttons(true);
 		}

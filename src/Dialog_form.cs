@@ -65,6 +65,12 @@ namespace Lottery_C_Sharp
 			return p;
 		}
 
+		// The month, day and year lists of an update dialog, side by side.
+		protected Control date_row(out ListBox month, out ListBox day, out ListBox year)
+		{
+			return row(captioned("Month", month = list(1, 12, true)), captioned("Day", day = list(1, 31, true)), captioned("Year", year = list(1990, System.DateTime.Now.Year, false)));
+		}
+
 		// A list of the numbers from..to, two digits wide where pad is set.
 		protected ListBox list(int from, int to, bool pad)
 		{

@@ -79,7 +79,7 @@ namespace Lottery_C_Sharp.Tests
 			}
 		}
 
-		// Fills a dialog's text boxes by field name and presses OK.
+		// Fills a dialog's text boxes and chooses in its list boxes, by field name, and presses OK.
 		public static Action<Form> Fill(params string[] names_and_texts)
 		{
 			return f =>
