@@ -2809,7 +2809,7 @@ namespace Lottery_C_Sharp
 			sort(combos_drawstosort);
 			for (i = 1; i <= 5; i++)
 			{
-				t[i] = combosrankavg[i] - 3;
+				t[i] = Math.Min(Math.Max(combosrankavg[i] - 3, 5), NUMLIMIT - 4);
 			}
 
 			combos_total = 0;

@@ -3317,7 +3317,7 @@ namespace Lottery_C_Sharp
             sort(combos_drawstosort);
             for (n = 1; n <= NUMSSORTRANGE - 5; n++)
             {
-                existtot[n] = combosrankavg[n] - 3;
+                existtot[n] = Math.Min(Math.Max(combosrankavg[n] - 3, 5), NUMLIMIT - 4);
             }
             combos_total = 0;
 

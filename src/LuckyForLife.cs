@@ -2383,7 +2383,7 @@ namespace Lottery_C_Sharp
             sort(combos_drawstosort);
             for (i = 1; i <= 5; i++)
             {
-                ranks[i] = combosrankavg[i] - 2;
+                ranks[i] = Math.Min(Math.Max(combosrankavg[i] - 2, 5), NUMLIMIT - 4);
             }
             combos_total = 0;
             for (i = 1; i <= BEST_COMBOS_LIMIT; i++)

@@ -2705,7 +2705,7 @@ namespace Lottery_C_Sharp
             sort(draws);
             for (i = 1; i <= 6; i++)
             {
-                temp[i] = combosrankavg[i] - 1;
+                temp[i] = Math.Min(Math.Max(combosrankavg[i] - 1, 4), NUMLIMIT - 3);
             }
             combos_total = 0;
 

@@ -2721,7 +2721,7 @@ ProgressChangedEventArgs e)
             int i = 1;
             for (; i <= 5; i++)
             {
-                bestranks[i] = combosrankavg[i] - 3;
+                bestranks[i] = Math.Min(Math.Max(combosrankavg[i] - 3, 5), NUMLIMIT - 4);
             }
             
             combos_total = 0;

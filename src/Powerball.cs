@@ -3128,7 +3128,7 @@ namespace Lottery_C_Sharp
             sort(combos_drawstosort);
             for (i = 1; i <= 5; i++)
             {
-                best_avg[i] = combosrankavg[i] - 3;
+                best_avg[i] = Math.Min(Math.Max(combosrankavg[i] - 3, 1 + range), NUMLIMIT - range);
             }
 
             combos_total = 0;

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Lottery_C_Sharp.Tests
@@ -31,6 +33,20 @@ namespace Lottery_C_Sharp.Tests
 			File.WriteAllText(Ui.Input(Input_file), File.ReadAllText(Seed) + "121   04/25/2025   1   2   3   4  51    1    2\n");
 			Ui.Run(Menu, "Last draw");
 			Assert.Equal("Input file for EuroJackpot has out of range numbers\r\nfor date 04/25/2025", Ui.Messages[0]);
+			File.Delete(Ui.Input(Input_file));
+		}
+
+		// A 1st-position rank average of 6 puts the centre of the offset scan 3 ranks from the lowest.
+		[Fact]
+		public void Averages_less_offset_keeps_its_scan_within_the_ranks_on_low_rank_averages()
+		{
+			string served = Path.Combine(Ui.Web, Host, "numbers", Input_file);
+			Directory.CreateDirectory(Path.GetDirectoryName(served));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "eurojackpot_low_ranks.txt"), served, true);
+			Ui.Run(Menu, "Update numbers", "Yes");
+			File.Delete(Path.Combine(Folder, "combos_offset.txt"));
+			Ui.Run(Menu, "Best combinations: averages less offset", Ui.Fill("textBox1", "1"), "No");
+			Assert.All(Ui.Rows(Path.Combine(Folder, "combos_offset.txt")).SelectMany(r => r.Skip(1).Take(Numbers)), n => Assert.InRange(n, 1, Highest_number));
 			File.Delete(Ui.Input(Input_file));
 		}
 	}
