@@ -198,6 +198,7 @@ namespace Lottery_C_Sharp
 
 
 
+			backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
 			backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
 
 			backgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(backgroundWorker1_ProgressChanged);
@@ -304,7 +305,7 @@ namespace Lottery_C_Sharp
 			}
 			else
 			{
-				double latest_version = Convert.ToDouble(msg);
+				double latest_version = Convert.ToDouble(msg, System.Globalization.CultureInfo.InvariantCulture);
 
 				if (latest_version == 0.0)
 				{
@@ -710,14 +711,23 @@ namespace Lottery_C_Sharp
 			}
 		}
 
-		public void downloadFile(string inputFile, string path)
+		public bool downloadFile(string inputFile, string path)
 		{
 			string remoteUri = remoteSite + inputFile;
 			string fileName = path + "\\" + inputFile;
 			WebClient myWebClient = new WebClient();
-			myWebClient.DownloadFile(remoteUri, fileName);
+			try
+			{
+				File.WriteAllBytes(fileName, myWebClient.DownloadData(remoteUri));
+			}
+			catch (WebException)
+			{
+				MessageBox.Show("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.");
+				return false;
+			}
 
 			MessageBox.Show("Download finished.");
+			return true;
 		}
 
 		public void update()
@@ -731,7 +741,10 @@ namespace Lottery_C_Sharp
 
 			if (result == DialogResult.Yes)
 			{
-				downloadFile(input_file, inputFolder);
+				if (!downloadFile(input_file, inputFolder))
+				{
+					return;
+				}
 				FileInfo f = new FileInfo(ex);
 				long s1 = f.Length;
 				if (s1 == 0)
@@ -743,6 +756,7 @@ namespace Lottery_C_Sharp
 				else
 				{
 
+					readnums();
 					MessageBox.Show("Your file should be updated now.");
 					return;
 				}
@@ -879,7 +893,7 @@ namespace Lottery_C_Sharp
 			{
 				status = 2; //one euro ball exact matched
 			}
-			else if (xball[i] == xball[j] && xball2[i] == xball2[j])
+			else if ((xball[i] == xball[j] && xball2[i] == xball2[j]) || (xball[i] == xball2[j] && xball2[i] == xball[j]))
 			{
 				status = 3; //both euro balls match
 			}
@@ -2452,6 +2466,10 @@ namespace Lottery_C_Sharp
 						{
 							for (m = t[5] - mid.Value; m <= t[5] + mid.Value; m++)
 							{
+								if (new[] { i, j, k, l, m }.Distinct().Count() < 5)
+								{
+									continue;
+								}
 								combos_total++;
 
 								best_combos[combos_total, 1] = sortnums[i, 1];
@@ -2605,6 +2623,7 @@ namespace Lottery_C_Sharp
 				{
 					top[i] = NUMLIMIT - ((win * 4) - 1);
 				}
+				win++;
 			}
 
 			sort(draws);
@@ -2631,7 +2650,7 @@ namespace Lottery_C_Sharp
 						{
 							for (m = (t[5] - mid.Value); m <= t[5] + mid.Value; m++)
 							{
-								if (i != j && j != l && l != k && k != m)
+								if (new[] { i, j, l, k, m }.Distinct().Count() == 5)
 								{
 									combos_total++;
 									best_combos[combos_total, 1] = sortnums[i, 1];
@@ -2837,6 +2856,10 @@ namespace Lottery_C_Sharp
 						{
 							for (m = t[5] - mid.Value; m <= t[5] + mid.Value; m++)
 							{
+								if (new[] { i, j, k, l, m }.Distinct().Count() < 5)
+								{
+									continue;
+								}
 								combos_total++;
 
 								best_combos[combos_total, 1] = sortnums[i, 1];
@@ -4317,6 +4340,7 @@ namespace Lottery_C_Sharp
 				output += "which more than your entered number matched between sets.\r\n\r\n";
 				output += "Set        Numbers 1-5           Matches\r\n\r\n";
 			}
+			do_combos_2 = do_combos_3 = do_combos_4 = do_combos_5 = false;
 			StreamWriter sw = new StreamWriter(path);
 			sw.WriteLine(output);
 			for (i = 1; i <= combos_total; i++)
@@ -4948,7 +4972,7 @@ namespace Lottery_C_Sharp
 			{
 				status = 1;
 			}
-			else if (xball[i] == check_nums[6] && xball2[i] == check_nums[7])
+			else if ((xball[i] == check_nums[6] && xball2[i] == check_nums[7]) || (xball[i] == check_nums[7] && xball2[i] == check_nums[6]))
 			{
 				status = 2;
 			}

@@ -740,6 +740,7 @@ namespace Lottery_C_Sharp
             d1.pBar1.Step = 1;
             d1.Show();
 
+            this.backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
             this.backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
             this.backgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(backgroundWorker1_ProgressChanged);
 
@@ -859,7 +860,7 @@ namespace Lottery_C_Sharp
                 MessageBox.Show("Invalid information returned from the website. There might be a problem with the website. Please check your internet connection, or try again later, or send an email to support@software.example.");
                 return;
             }
-            double ver = Convert.ToDouble(s);
+            double ver = Convert.ToDouble(s, System.Globalization.CultureInfo.InvariantCulture);
             if (ver == 0)
             {
                 MessageBox.Show("New version check not complete. There might be a problem with the website. Please check your internet connection, or try again later, or send an email to support@software.example.");
@@ -1240,13 +1241,22 @@ namespace Lottery_C_Sharp
             outFile.Close();
         }
 
-        public void downloadFile(string inputFile, string path)
+        public bool downloadFile(string inputFile, string path)
         {
             string url = remoteSite + inputFile;
             string localDestination = path + "\\" + inputFile;
             System.Net.WebClient web1 = new System.Net.WebClient();
-            web1.DownloadFile(url, localDestination);
+            try
+            {
+                File.WriteAllBytes(localDestination, web1.DownloadData(url));
+            }
+            catch (System.Net.WebException)
+            {
+                MessageBox.Show("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.");
+                return false;
+            }
             MessageBox.Show("Download finished.");
+            return true;
         }
 
         public void update()
@@ -1259,7 +1269,10 @@ namespace Lottery_C_Sharp
             s = "Select Yes to update the EuroMillions input file from the web.\r\n\r\nIf so, give it a minute to complete.\r\n\r\nSelect No to update manually.";
             if (MessageBox.Show(s, "Download from the web?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                downloadFile(input_file, inputFolder);
+                if (!downloadFile(input_file, inputFolder))
+                {
+                    return;
+                }
 
                 if (new FileInfo(path).Length == 0)
                 {
@@ -1269,6 +1282,7 @@ namespace Lottery_C_Sharp
                 }
                 else
                 {
+                    readnums();
                     MessageBox.Show("Your file should be updated now.");
                     return;
                 }
@@ -1413,7 +1427,7 @@ namespace Lottery_C_Sharp
                         return ret;
                     }
                 }
-                if (xball[i] == xball[j] && xball2[i] == xball2[j])
+                if ((xball[i] == xball[j] && xball2[i] == xball2[j]) || (xball[i] == xball2[j] && xball2[i] == xball[j]))
                 {
                     ret = 3;
                 }
@@ -1883,6 +1897,10 @@ namespace Lottery_C_Sharp
                         inputstring = inputstring + " ";
                     }
                     inputstring = inputstring + "     ";
+                }
+                else
+                {
+                    inputstring = inputstring + "                       ";
                 }
                 if (k <= matches_4_draws)
                 {
@@ -2926,6 +2944,10 @@ namespace Lottery_C_Sharp
                         {
                             for (pos5 = existtot[5] - grp; pos5 <= existtot[5] + grp; pos5++)
                             {
+                                if (new[] { pos1, pos2, pos3, pos4, pos5 }.Distinct().Count() < 5)
+                                {
+                                    continue;
+                                }
                                 combos_total++;
                                 best_combos[combos_total, 1] = sortnums[pos1, 1];
                                 best_combos[combos_total, 2] = sortnums[pos2, 1];
@@ -3088,6 +3110,7 @@ namespace Lottery_C_Sharp
                 {
                     existtot[n] = NUMLIMIT - ((pickrange * 4) - 1);
                 }
+                pickrange++;
             }
              
             //update sorted ranks
@@ -3114,7 +3137,7 @@ namespace Lottery_C_Sharp
                         {
                             for (pos5 = existtot[5] - grp; pos5 <= existtot[5] + grp; pos5++)
                             {
-                                if (!(pos1 == pos2 || pos2 == pos3 || pos3 == pos4 || pos4 == pos5))
+                                if (new[] { pos1, pos2, pos3, pos4, pos5 }.Distinct().Count() == 5)
                                 {
                                     combos_total++;
                                     best_combos[combos_total, 1] = sortnums[pos1, 1];
@@ -3340,6 +3363,10 @@ namespace Lottery_C_Sharp
                         {
                             for (pos5 = existtot[5] - grp; pos5 <= existtot[5] + grp; pos5++)
                             {
+                                if (new[] { pos1, pos2, pos3, pos4, pos5 }.Distinct().Count() < 5)
+                                {
+                                    continue;
+                                }
                                 combos_total++;
                                 best_combos[combos_total, 1] = sortnums[pos1, 1];
                                 best_combos[combos_total, 2] = sortnums[pos2, 1];
@@ -3709,7 +3736,7 @@ namespace Lottery_C_Sharp
                 }
                 result.line1 = result.line1 + match_total[5].ToString() + " number of times    average match = ";
             }
-            int matchtotal = (match_total[0] + match_total[1] + (match_total[2] * 2) + (match_total[3] * 3) + (match_total[4] * 4) + (match_total[5] * 5));
+            int matchtotal = (match_total[1] + (match_total[2] * 2) + (match_total[3] * 3) + (match_total[4] * 4) + (match_total[5] * 5));
             int matchcount = match_total[0] + match_total[1] + match_total[2] + match_total[3] + match_total[4] + match_total[5];
             result.avg = (float)matchtotal / (float)matchcount;
 	
@@ -4792,6 +4819,7 @@ namespace Lottery_C_Sharp
                 ss1 = ss1 + "The generated numbers were trimmed down by removing the sets of numbers for \r\nwhich more than your entered number matched between sets.\r\n\r\n";
                 ss1 = ss1 + "Set        Numbers 1-5           Matches\r\n\r\n";
             }
+            do_combos_2 = do_combos_3 = do_combos_4 = do_combos_5 = false;
             StreamWriter outFile = new StreamWriter(filename);
             outFile.WriteLine(ss1);
             for (i = 1; i <= combos_total; i++)
@@ -5447,7 +5475,7 @@ namespace Lottery_C_Sharp
                         return ret;
                     }
                 }
-                if (xball[i] == check_nums[6] && xball2[i] == check_nums[7])
+                if ((xball[i] == check_nums[6] && xball2[i] == check_nums[7]) || (xball[i] == check_nums[7] && xball2[i] == check_nums[6]))
                 {
                     ret = 2;
                 }

@@ -146,6 +146,7 @@ namespace Lottery_C_Sharp
             d1.pBar1.Step = 1;
             d1.Show();
 
+            backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
             backgroundWorker1.DoWork +=
                 new DoWorkEventHandler(backgroundWorker1_DoWork);
 
@@ -501,13 +502,22 @@ namespace Lottery_C_Sharp
             inFile.Close();
             outFile.Close();
         }
-        public void downloadFile(String inputFile, String path)
+        public bool downloadFile(String inputFile, String path)
         {
             string remote = remoteSite + inputFile;
             string local = path + "\\" + inputFile;
             WebClient client = new WebClient();
-            client.DownloadFile(remote, local);
+            try
+            {
+                File.WriteAllBytes(local, client.DownloadData(remote));
+            }
+            catch (WebException)
+            {
+                MessageBox.Show("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.");
+                return false;
+            }
             MessageBox.Show("Download finished.");
+            return true;
         }
 
         public void update()
@@ -521,7 +531,10 @@ namespace Lottery_C_Sharp
             string updateString = "Select Yes to update the Lucky For Life input file from the web.\r\n\r\nIf so, give it a minute to complete.\r\n\r\nSelect No to update manually.";
             if (MessageBox.Show(updateString, "Download from the web?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                downloadFile(input_file, inputFolder);
+                if (!downloadFile(input_file, inputFolder))
+                {
+                    return;
+                }
 
                 if (new FileInfo(file_path1).Length == 0)
                 {
@@ -529,6 +542,7 @@ namespace Lottery_C_Sharp
                     readnums();
                 }
                 else
+                    readnums();
                     MessageBox.Show("Your file should be updated now.");
             }
 
@@ -1032,6 +1046,10 @@ namespace Lottery_C_Sharp
                     }
                     line += "     ";
                 }
+                else
+                {
+                    line += "                       ";
+                }
                 // end of 3 numbers match
                 // 4 numbers match
                 if (i <= matches_4_draws)
@@ -1056,6 +1074,10 @@ namespace Lottery_C_Sharp
                         line += " ";
                     }
                     line += "     ";
+                }
+                else
+                {
+                    line += "                           ";
                 }
                 // 5 numbers match
                 if (i <= matches_5_draws)
@@ -2073,6 +2095,10 @@ namespace Lottery_C_Sharp
                         {
                             for (e = ranks[5] - loop_limit; e <= ranks[5] + loop_limit; e++)
                             {
+                                if (new[] { a, b, c, d, e }.Distinct().Count() < 5)
+                                {
+                                    continue;
+                                }
                                 combos_total++;
                                 best_combos[combos_total, 1] = sortnums[a, 1];
                                 best_combos[combos_total, 2] = sortnums[b, 1];
@@ -2227,7 +2253,7 @@ namespace Lottery_C_Sharp
                         {
                             for (e = ranks[5] - loop_limit; e <= ranks[5] + loop_limit; e++)
                             {
-                                if (a != b & b != c & c != d & d != e)
+                                if (new[] { a, b, c, d, e }.Distinct().Count() == 5)
                                 {
                                     combos_total++;
                                     best_combos[combos_total, 1] = sortnums[a, 1];
@@ -2317,6 +2343,7 @@ namespace Lottery_C_Sharp
                         while (best_combos[combos_total, i] == best_combos[combos_total, j])
                         {
                             best_combos[combos_total, i] = r.Next(1, 49);
+                            j = i - 1;
                         }
                     }
                 }
@@ -2405,6 +2432,10 @@ namespace Lottery_C_Sharp
                         {
                             for (e = ranks[5] - loop_limit; e <= ranks[5] + loop_limit; e++)
                             {
+                                if (new[] { a, b, c, d, e }.Distinct().Count() < 5)
+                                {
+                                    continue;
+                                }
                                 combos_total++;
                                 best_combos[combos_total, 1] = sortnums[a, 1];
                                 best_combos[combos_total, 2] = sortnums[b, 1];
@@ -2607,6 +2638,7 @@ namespace Lottery_C_Sharp
                         while (best_combos[combos_total, i] == best_combos[combos_total, j])
                         {
                             best_combos[combos_total, i] = r.Next(1, 49);
+                            j = i - 1;
                         }
                     }
                 }
@@ -2793,7 +2825,7 @@ namespace Lottery_C_Sharp
                 }
                 result.line1 += count[5] + " number of times    average match = ";
             }
-            int counts3 = count[0] + count[1] + count[2] * 2 + count[3] * 3 + count[4] * 4 + count[5] * 5;
+            int counts3 = count[1] + count[2] * 2 + count[3] * 3 + count[4] * 4 + count[5] * 5;
             int counts2 = count[0] + count[1] + count[2] + count[3] + count[4] + count[5];
             result.avg = (float)counts3 / (float)counts2;
             result.line1 += result.avg.ToString("F");
@@ -2951,6 +2983,7 @@ namespace Lottery_C_Sharp
                         while (nums_rng[temp_i, i] == nums_rng[temp_i, j])
                         {
                             nums_rng[temp_i, i] = r.Next(1, NUMLIMIT + 1);
+                            j = i - 1;
                         }
                     }
                     temp_counts++;
@@ -3784,6 +3817,7 @@ namespace Lottery_C_Sharp
                 TempString1 += "Set        Numbers 1-5           Matches\r\n\r\n";
             }
 
+            do_combos_2 = do_combos_3 = do_combos_4 = do_combos_5 = false;
             StreamWriter outFile1 = new System.IO.StreamWriter(file_input);
             outFile1.WriteLine(TempString1);
             for (i = 1; i <= combos_total; i++)

@@ -158,7 +158,7 @@ namespace Lottery_C_Sharp
 
             long RemainingTime = end - start;
 
-            int MaxThrottle = (int)(1.0 / cpuPercentageLimit * RemainingTime);
+            int MaxThrottle = (int)((100.0 / cpuPercentageLimit - 1) * RemainingTime);
 
             // Ticks per second = Stopwatch.Frequency
             Thread.Sleep((int)((double)MaxThrottle / Stopwatch.Frequency * 1000.0));
@@ -176,6 +176,7 @@ namespace Lottery_C_Sharp
             d1.pBar1.Value = 0;
             d1.pBar1.Step = 1;
             d1.Show();
+            backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
             backgroundWorker1.DoWork += new DoWorkEventHandler(backgroundWorker1_DoWork);
             backgroundWorker1.ProgressChanged += new ProgressChangedEventHandler(
                     backgroundWorker1_ProgressChanged);
@@ -283,7 +284,7 @@ namespace Lottery_C_Sharp
                 return;
             }
 
-            double version = Convert.ToDouble(message);
+            double version = Convert.ToDouble(message, System.Globalization.CultureInfo.InvariantCulture);
 
             if (version == 0)
             {
@@ -661,14 +662,23 @@ namespace Lottery_C_Sharp
             copywrite.Close();
         }
 
-        public void downloadFile(string inputFile, string path)
+        public bool downloadFile(string inputFile, string path)
         {
             string ourls;
             ourls = remoteSite + inputFile;
             WebClient wc = new WebClient();
             string filename = path + "\\" + inputFile;
-            wc.DownloadFile(ourls, filename);
+            try
+            {
+                File.WriteAllBytes(filename, wc.DownloadData(ourls));
+            }
+            catch (WebException)
+            {
+                MessageBox.Show("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.");
+                return false;
+            }
             MessageBox.Show("Download finished.");
+            return true;
         }
 
         public void update()
@@ -683,7 +693,10 @@ namespace Lottery_C_Sharp
             if (MessageBox.Show(strTemp, "Download from the web?",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                downloadFile(input_file, inputFolder);
+                if (!downloadFile(input_file, inputFolder))
+                {
+                    return;
+                }
                 if (new FileInfo(file).Length == 0)
                 {
                     MessageBox.Show("Your file did not download correctly. It is showing empty.");
@@ -691,6 +704,7 @@ namespace Lottery_C_Sharp
                 }
                 else
                 {
+                    readnums();
                     MessageBox.Show("Your file should be updated now.");
                 }
             }
@@ -2285,6 +2299,10 @@ namespace Lottery_C_Sharp
                                     {
                                         MessageBox.Show(i + " " + j + " " + k + " " + l + " " + m + " " + n);
                                     }
+                                    if (new[] { i, j, k, l, m, n }.Distinct().Count() < 6)
+                                    {
+                                        continue;
+                                    }
                                     combos_total++;
 
                                     best_combos[combos_total, 1] = sortnums[i, 1];
@@ -2480,7 +2498,7 @@ namespace Lottery_C_Sharp
                             {
                                 for (n = temp[6] - temp_limit; n <= temp[6] + temp_limit; n++)
                                 {
-                                    if (i != j && j != k && k != l && l != m && m != n)
+                                    if (new[] { i, j, k, l, m, n }.Distinct().Count() == 6)
                                     {
                                         combos_total++;
                                         best_combos[combos_total, 1] = sortnums[i, 1];
@@ -2608,6 +2626,7 @@ namespace Lottery_C_Sharp
                         while (best_combos[combos_total, y] == best_combos[combos_total, j])
                         {
                             best_combos[combos_total, y] = rng.Next(1, 61);
+                            j = y - 1;
                         }
                     }
                 }
@@ -2730,6 +2749,10 @@ namespace Lottery_C_Sharp
                             {
                                 for (n = temp[6] - temp_limit2; n <= temp[6] + temp_limit2; n++)
                                 {
+                                    if (new[] { i, j, k, l, m, n }.Distinct().Count() < 6)
+                                    {
+                                        continue;
+                                    }
                                     combos_total++;
 
                                     best_combos[combos_total, 1] = sortnums[i, 1];
@@ -2989,6 +3012,7 @@ namespace Lottery_C_Sharp
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
                             best_combos[combos_total, j] = rng.Next(1, 61);
+                            k = j - 1;
                         }
                     }
                 }
@@ -3177,7 +3201,7 @@ namespace Lottery_C_Sharp
                 }
                 result.line1 = result.line1 + total_array[5] + " number of times    average match = ";
             }
-            k = total_array[0] + total_array[1] + (2 * total_array[2]) + (3 * total_array[3]) +
+            k = total_array[1] + (2 * total_array[2]) + (3 * total_array[3]) +
                     (4 * total_array[4]) + (5 * total_array[5]);
             int total4 = total_array[0] + total_array[1] + total_array[2] +
                 total_array[3] + total_array[4] + total_array[5];
@@ -3363,6 +3387,7 @@ namespace Lottery_C_Sharp
                         while (nums_rng[i, j] == nums_rng[i, k])
                         {
                             nums_rng[i, j] = rng.Next(1, 61);
+                            k = j - 1;
                         }
                     }
                     n += 1;
@@ -4240,35 +4265,35 @@ namespace Lottery_C_Sharp
                                                 k = 2;
                                                 line = "Numbers " + k + " found:  " + bob[1] + "  " +
                                                     bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  line " + bob_index;
+                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
                                             }
                                             else if (found2)
                                             {
                                                 k = 3;
                                                 line = "Numbers " + k + " found:  " + bob[1] + "  " +
                                                     bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  line " + bob_index;
+                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
                                             }
                                             else if (found3)
                                             {
                                                 k = 4;
                                                 line = "Numbers " + k + " found:  " + bob[1] + "  " +
                                                     bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  line " + bob_index;
+                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
                                             }
                                             else if (found4)
                                             {
                                                 k = 5;
                                                 line = "Numbers " + k + " found:  " + bob[1] + "  " +
                                                     bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  line " + bob_index;
+                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
                                             }
                                             else if (found9)
                                             {
                                                 k = 6;
                                                 line = "Numbers " + k + " found:  " + bob[1] + "  " +
                                                     bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  line " + bob_index;
+                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
                                             }
                                             else
                                             {
@@ -4349,6 +4374,7 @@ namespace Lottery_C_Sharp
                 line += "Set        Numbers 1-6               Matches\r\n\r\n";
             }
 
+            do_combos_2 = do_combos_3 = do_combos_4 = do_combos_5 = false;
             StreamWriter outfile = new StreamWriter(path);
             outfile.WriteLine(line);
 

@@ -185,6 +185,7 @@ namespace Lottery_C_Sharp
             d1.pBar1.Step = 1;
             d1.Show();
 
+            backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
             backgroundWorker1.DoWork +=
 backgroundWorker1_DoWork;
             backgroundWorker1.ProgressChanged +=
@@ -601,15 +602,24 @@ ProgressChangedEventArgs e)
 
         }
 
-        public void downloadFile(string inputFile, string path)
+        public bool downloadFile(string inputFile, string path)
         {
             string remote_file = remoteSite + inputFile;
             string inputfolder = path + "\\" + inputFile;
 
             WebClient webClient = new System.Net.WebClient();
-            webClient.DownloadFile(remote_file, inputfolder);
+            try
+            {
+                File.WriteAllBytes(inputfolder, webClient.DownloadData(remote_file));
+            }
+            catch (WebException)
+            {
+                MessageBox.Show("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.");
+                return false;
+            }
 
             MessageBox.Show("Download finished.");
+            return true;
 
         }
 
@@ -638,7 +648,10 @@ ProgressChangedEventArgs e)
 
             if (MessageBox.Show(date_title, "Download from the web?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                downloadFile(input_file, inputFolder);
+                if (!downloadFile(input_file, inputFolder))
+                {
+                    return;
+                }
                 FileInfo fileInfo = new FileInfo(path);
                 if (fileInfo.Length == 0)
                 {
@@ -647,6 +660,7 @@ ProgressChangedEventArgs e)
                     return;
                 }
 
+                readnums();
                 MessageBox.Show("Your file should be updated now.");
                 return;
             }
@@ -2003,7 +2017,7 @@ ProgressChangedEventArgs e)
                                         all_combos_total++;
                                         for (int n = 1; n <= 5; n++)
                                         {
-                                            all_combos_nums[all_combos_total, n] = all_combos[m, n];
+                                            all_combos_nums[m, n] = all_combos[m, n];
                                         }
                                     }
                                     combos_output_all_nums(path);
@@ -2023,7 +2037,7 @@ ProgressChangedEventArgs e)
                 all_combos_total++;
                 for (int n = 1; n <= 5; n++)
                 {
-                    all_combos_nums[all_combos_total, n] = all_combos[m, n];
+                    all_combos_nums[m, n] = all_combos[m, n];
                 }
             }
             combos_output_all_nums(path);
@@ -2336,6 +2350,10 @@ ProgressChangedEventArgs e)
                         {
                             for (int o = bestranks[5]-offset; o <= (bestranks[5] + offset); o++)
                             {
+                                if (new[] { k, l, m, n, o }.Distinct().Count() < 5)
+                                {
+                                    continue;
+                                }
                                 combos_total++;
                                 best_combos[combos_total, 1] = (int)sortnums[k, 1];
                                 best_combos[combos_total, 2] = (int)sortnums[l, 1];
@@ -2537,7 +2555,7 @@ ProgressChangedEventArgs e)
                             index_m = nextranks[5] - expectavg;
                             for (; index_m <= (nextranks[5] + expectavg); index_m++)
                             {
-                                if ((index_i != index_j) && (index_j != index_k) && (index_k != index_l) && (index_l != index_m))
+                                if (new[] { index_i, index_j, index_k, index_l, index_m }.Distinct().Count() == 5)
                                 {
                                     combos_total++;
 
@@ -2645,6 +2663,7 @@ ProgressChangedEventArgs e)
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
                             best_combos[combos_total, j] = rng.Next(1, 76);
+                            k = j - 1;
                         }
                     }
                 }
@@ -2748,6 +2767,10 @@ ProgressChangedEventArgs e)
                         {
                             for (int o = bestranks[5]-offset; o <= (bestranks[5] + offset); o++)
                             {
+                                if (new[] { k, l, m, n, o }.Distinct().Count() < 5)
+                                {
+                                    continue;
+                                }
                                 combos_total++;
                                 best_combos[combos_total, 1] = (int)sortnums[k, 1];
                                 best_combos[combos_total, 2] = (int)sortnums[l, 1];
@@ -3028,6 +3051,7 @@ ProgressChangedEventArgs e)
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
                             best_combos[combos_total, j] = rng.Next(1, 76);
+                            k = j - 1;
                         }
                     }
                 }
@@ -3238,7 +3262,7 @@ ProgressChangedEventArgs e)
                 result.line1 = result.line1 + p[5].ToString() + " number of times    average match = ";
             }
 
-            int p1 = p[0] + p[1] + (p[2] * 2) + (p[3] * 3) + (p[4] * 4) + (p[5] * 5);
+            int p1 = p[1] + (p[2] * 2) + (p[3] * 3) + (p[4] * 4) + (p[5] * 5);
             int p2 = p[0] + p[1] + p[2] + p[3] + p[4] + p[5];
             result.avg = (float)p1 / ((float)p2);
 
@@ -3455,6 +3479,7 @@ ProgressChangedEventArgs e)
                         while (nums_rng[i, j] == nums_rng[i, k])
                         {
                             nums_rng[i, j] = rng.Next(1, 76);
+                            k = j - 1;
                         }
                     }
                     rng_iterations++;
@@ -4367,6 +4392,7 @@ ProgressChangedEventArgs e)
                 line = line + "Set        Numbers 1-5           Matches\r\n\r\n";
             }
 
+            do_combos_2 = do_combos_3 = do_combos_4 = do_combos_5 = false;
             StreamWriter outFile = new StreamWriter(path);
             outFile.WriteLine(line);
 

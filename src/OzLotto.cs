@@ -536,13 +536,22 @@ namespace Lottery_C_Sharp
 			OutFile.Close();
         }
 
-        public void downloadFile(string inputFile, string path)
+        public bool downloadFile(string inputFile, string path)
 		{
             var remoteURL = remoteSite + inputFile;
             var outFile = path + "\\" + inputFile;
             WebClient client = new WebClient();
-            client.DownloadFile(remoteURL, outFile);
+            try
+            {
+                File.WriteAllBytes(outFile, client.DownloadData(remoteURL));
+            }
+            catch (WebException)
+            {
+                MessageBox.Show("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.");
+                return false;
+            }
             MessageBox.Show("Download finished.");
+            return true;
         }
 
         public void update()
@@ -558,13 +567,17 @@ namespace Lottery_C_Sharp
             if (MessageBox.Show(m1,
                                 "Download from the web?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                downloadFile(input_file, inputFolder);
+                if (!downloadFile(input_file, inputFolder))
+                {
+                    return;
+                }
                 if (new FileInfo(src).Length == 0)
                 {
                     MessageBox.Show("Your file did not download correctly. It is showing empty.");
                     readnums();
                     return;
                 }
+                readnums();
                 MessageBox.Show("Your file should be updated now.");
                 return;
             }
@@ -2012,6 +2025,10 @@ namespace Lottery_C_Sharp
                                 {
                                     for (var k = sorted_array[7] - offset; k <= sorted_array[7] + offset; k++)
                                     {
+                                        if (new[] { i, j, l, m, n, h, k }.Distinct().Count() < 7)
+                                        {
+                                            continue;
+                                        }
                                         combos_total++;
                                         best_combos[combos_total, 1] = sortnums[i, 1];
                                         best_combos[combos_total, 2] = sortnums[j, 1];
@@ -2206,6 +2223,10 @@ namespace Lottery_C_Sharp
                                 {
                                     for (p = sorted_array[7] - offset3; p <= sorted_array[7] + offset3; p++)
                                     {
+                                        if (new[] { i, j, l, m, n, o, p }.Distinct().Count() < 7)
+                                        {
+                                            continue;
+                                        }
                                         combos_total++;
                                         best_combos[combos_total, 1] = sortnums[i, 1];
                                         best_combos[combos_total, 2] = sortnums[j, 1];
@@ -2326,6 +2347,7 @@ namespace Lottery_C_Sharp
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
                             best_combos[combos_total, j] = rng.Next(1, 46);
+                            k = j - 1;
                         }
                         k--;
                     }
@@ -2444,6 +2466,10 @@ namespace Lottery_C_Sharp
                                 {
                                     for (var o = sorted_array[7] - offset; o <= sorted_array[7] + offset; o++)
                                     {
+                                        if (new[] { i, j, k, l, m, n, o }.Distinct().Count() < 7)
+                                        {
+                                            continue;
+                                        }
                                         combos_total++;
                                         best_combos[combos_total, 1] = sortnums[i, 1];
                                         best_combos[combos_total, 2] = sortnums[j, 1];
@@ -2504,6 +2530,7 @@ namespace Lottery_C_Sharp
                     if (MessageBox.Show(m1,
                                              "At least one input was left blank", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
+                        D12.Close();
                         return;
                     }
                 }
@@ -2689,6 +2716,7 @@ namespace Lottery_C_Sharp
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
                             best_combos[combos_total, j] = rng.Next(1, 46);
+                            k = j - 1;
                         }
                         k--;
                     }
@@ -2882,7 +2910,7 @@ namespace Lottery_C_Sharp
                 }
                 result.line1 += found[5].ToString() + " number of times    average match = ";
             }
-            var total_values = found[0] + found[1] + found[2] * 2 + found[3] * 3 + found[4] * 4 + found[5] * 5;
+            var total_values = found[1] + found[2] * 2 + found[3] * 3 + found[4] * 4 + found[5] * 5;
             var total_numbers = found[0] + found[1] + found[2] + found[3] + found[4] + found[5];
             result.avg = (float) total_values / total_numbers;
             result.line1 += result.avg.ToString("F");
@@ -3064,6 +3092,7 @@ namespace Lottery_C_Sharp
                         while (nums_rng[i, k] == nums_rng[i, m])
                         {
                             nums_rng[i, k] = rng.Next(1, 46);
+                            m = k - 1;
                         }
                         m--;
                     }
@@ -3887,32 +3916,32 @@ namespace Lottery_C_Sharp
                         }
                         if (p)
                         {
-                            difflists = "Numbers 2 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] +
+                            difflists = "Numbers 2 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] + "  " + topresults[6] + "  " + topresults[7] +
                                         "  line " + topresultline;
                         }
                         else if (q)
                         {
-                            difflists = "Numbers 3 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] +
+                            difflists = "Numbers 3 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] + "  " + topresults[6] + "  " + topresults[7] +
                                         "  line " + topresultline;
                         }
                         else if (r)
                         {
-                            difflists = "Numbers 4 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] +
+                            difflists = "Numbers 4 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] + "  " + topresults[6] + "  " + topresults[7] +
                                         "  line " + topresultline;
                         }
                         else if (t)
                         {
-                            difflists = "Numbers 5 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] +
+                            difflists = "Numbers 5 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] + "  " + topresults[6] + "  " + topresults[7] +
                                         "  line " + topresultline;
                         }
                         else if (m)
                         {
-                            difflists = "Numbers 6 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] +
+                            difflists = "Numbers 6 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] + "  " + topresults[6] + "  " + topresults[7] +
                                         "  line " + topresultline;
                         }
                         else if (n)
                         {
-                            difflists = "Numbers 7 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] +
+                            difflists = "Numbers 7 found:  " + topresults[1] + "  " + topresults[2] + "  " + topresults[3] + "  " + topresults[4] + "  " + topresults[5] + "  " + topresults[6] + "  " + topresults[7] +
         "  line " + topresultline;
                         }
                         else
@@ -3985,6 +4014,7 @@ namespace Lottery_C_Sharp
                 headers += "which more than your entered number matched between sets.\r\n\r\n";
                 headers += "Set        Numbers 1-7                   Matches\r\n\r\n";
             }
+            do_combos_2 = do_combos_3 = do_combos_4 = do_combos_5 = false;
             var OutFile = new StreamWriter(filename);
             OutFile.WriteLine(headers);
             for (i = 1; i <= combos_total; i++)

@@ -238,6 +238,10 @@ namespace Lottery_C_Sharp
                             Temp[index] = Temp[i];
                         }
                     }
+                    if (Line == "" || Temp[0] == "")
+                    {
+                        continue;
+                    }
                     draws++;
                     try
                     {
@@ -310,6 +314,10 @@ namespace Lottery_C_Sharp
                             index++;
                             Temp[index] = Temp[i];
                         }
+                    }
+                    if (Line == "" || Temp[0] == "")
+                    {
+                        continue;
                     }
                     draws++;
 
@@ -655,6 +663,7 @@ namespace Lottery_C_Sharp
             d1.Show();
 
             // Attach event handlers
+            backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(backgroundWorker1_RunWorkerCompleted);
             backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(backgroundWorker1_DoWork);
             backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(backgroundWorker1_ProgressChanged);
             backgroundWorker1.WorkerReportsProgress = true;
@@ -726,7 +735,7 @@ namespace Lottery_C_Sharp
         /// Method to download files.
         /// </summary>
         /// <param name="inputFile">Filename for download</param>
-        public void downloadFile(string inputFile, string path)
+        public bool downloadFile(string inputFile, string path)
         {
             string remoteUri = remoteSite;
             string fileName = inputFile;
@@ -734,8 +743,17 @@ namespace Lottery_C_Sharp
 
             System.Net.WebClient myWebClient = new System.Net.WebClient();
 
-            myWebClient.DownloadFile(remoteUri + fileName, localPath);
+            try
+            {
+                File.WriteAllBytes(localPath, myWebClient.DownloadData(remoteUri + fileName));
+            }
+            catch (WebException)
+            {
+                MessageBox.Show("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.");
+                return false;
+            }
             MessageBox.Show("Download finished.");
+            return true;
         }
 
         public void check_for_updates()
@@ -776,7 +794,7 @@ namespace Lottery_C_Sharp
                 MessageBox.Show("Invalid information returned from the website. There might be a problem with the website. Please check your internet connection, or try again later, or send an email to support@analyzer-updates.example.");
                 return;
             }
-            web_version = Convert.ToDouble(msg);
+            web_version = Convert.ToDouble(msg, System.Globalization.CultureInfo.InvariantCulture);
             if (web_version == 0)
             {
                 MessageBox.Show("New version check not complete. There might be a problem with the website. Please check your internet connection, or try again later, or send an email to support@analyzer-updates.example.");
@@ -1158,13 +1176,17 @@ namespace Lottery_C_Sharp
             msg = "Select Yes to update the Powerball input file from the web.\r\n\r\nIf so, give it a minute to complete.\r\n\r\nSelect No to update manually.";
             if (MessageBox.Show(msg, "Download from the web?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                downloadFile(input_file, inputFolder);
+                if (!downloadFile(input_file, inputFolder))
+                {
+                    return;
+                }
                 if (new FileInfo(path).Length == 0)
                 {
                     MessageBox.Show("Your file did not download correctly. It is showing empty.");
                     readnums();
                     return;
                 }
+                readnums();
                 MessageBox.Show("Your file should be updated now.");
                 return;
             }
@@ -2692,6 +2714,10 @@ namespace Lottery_C_Sharp
                         {
                             for (i = best_avg[5] - range; i <= best_avg[5] + range; i++)
                             {
+                                if (new[] { l, j, m, k, i }.Distinct().Count() < 5)
+                                {
+                                    continue;
+                                }
                                 combos_total++;
 
                                 best_combos[combos_total, 1] = sortnums[l, 1];
@@ -2866,6 +2892,7 @@ namespace Lottery_C_Sharp
                 {
                     top5[l] = 69 - (z * 4 - 1);
                 }
+                z++;
             }
 
             sort(draws);
@@ -2886,7 +2913,7 @@ namespace Lottery_C_Sharp
                         {
                             for (i = best_avg[5] - range; i <= best_avg[5] + range; i++)
                             {
-                                if (l != j && j != m && m != k && k != i)
+                                if (new[] { l, j, m, k, i }.Distinct().Count() == 5)
                                 {
                                     combos_total++;
 
@@ -3150,6 +3177,10 @@ namespace Lottery_C_Sharp
                         {
                             for (i = best_avg[5] - range; i <= best_avg[5] + range; i++)
                             {
+                                if (new[] { l, j, m, k, i }.Distinct().Count() < 5)
+                                {
+                                    continue;
+                                }
                                 combos_total++;
 
                                 best_combos[combos_total, 1] = sortnums[l, 1];
@@ -3591,7 +3622,7 @@ namespace Lottery_C_Sharp
                 result.line1 = result.line1 + matches[5].ToString() + " number of times    average match = ";
             }
 
-            int aaa = (matches[0] + matches[1] + matches[2] * 2 + matches[3] * 3 + matches[4] * 4 + matches[5] * 5);
+            int aaa = (matches[1] + matches[2] * 2 + matches[3] * 3 + matches[4] * 4 + matches[5] * 5);
             int bbb = (matches[0] + matches[1] + matches[2] + matches[3] + matches[4] + matches[5]);
             result.avg = ((float)aaa / bbb);
             result.line1 = result.line1 + result.avg.ToString("F");
@@ -4595,6 +4626,7 @@ namespace Lottery_C_Sharp
                     "\r\n\r\n";
             }
 
+            do_combos_2 = do_combos_3 = do_combos_4 = do_combos_5 = false;
             StreamWriter outFile = new StreamWriter(path);
             outFile.WriteLine(Line);
             for (i = 1; i <= combos_total; i++)

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Lottery_C_Sharp.Tests
@@ -23,6 +24,14 @@ namespace Lottery_C_Sharp.Tests
 		public void Random_combinations_writes_the_sets_trimmed_and_matched()
 		{
 			Random_combinations_are_trimmed_and_matched(Path.Combine(Ui.Home, "Lottery Analyzer Expert American", "powerballcombosrandomall.txt"));
+		}
+
+		[Fact]
+		public void Check_my_numbers_finds_the_last_draw_with_its_lucky_stars_in_reverse_order()
+		{
+			string[] draw = Last_seed_draw.Skip(2).ToArray();
+			Ui.Run(Menu, "Check my numbers", Ui.Fill("textBox1", string.Join(" ", draw.Take(5).Concat(new[] { draw[6], draw[5] }))));
+			Assert.Equal(Matches_of_the_last_draw, Ui.Messages.Last());
 		}
 
 		[Fact]

@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -79,6 +81,24 @@ namespace Lottery_C_Sharp.Tests
 			File.WriteAllText(served, File.ReadAllText(Seed) + Appended_line + "\n");
 			Ui.Run(Menu, "Update numbers", "Yes");
 			Assert.Equal(File.ReadAllText(served), File.ReadAllText(Ui.Input(Input_file)));
+			File.Delete(Ui.Input(Input_file));
+		}
+
+		[Fact]
+		public void Update_numbers_keeps_the_input_file_when_the_download_fails_and_reads_the_downloaded_file()
+		{
+			string served = Path.Combine(Ui.Web, Host, "numbers", Input_file);
+			Directory.CreateDirectory(Path.GetDirectoryName(served));
+			File.Delete(served);
+			File.Delete(Ui.Input(Input_file));
+			Ui.Run(Menu, "Update numbers", "Yes");
+			Assert.Equal("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.", Ui.Messages.Last());
+			Assert.Equal(File.ReadAllLines(Seed), File.ReadAllLines(Ui.Input(Input_file)));
+			string[] draw = Appended_line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			draw[2] = (Highest_number + 1).ToString();
+			File.WriteAllText(served, File.ReadAllText(Seed) + string.Join("  ", draw) + "\n");
+			Ui.Run(Menu, "Update numbers", "Yes");
+			Assert.Contains(Ui.Messages, m => m.EndsWith(" has out of range numbers\r\nfor date " + draw[1]));
 			File.Delete(Ui.Input(Input_file));
 		}
 
@@ -282,6 +302,19 @@ namespace Lottery_C_Sharp.Tests
 			File.WriteAllText(version, "99\n");
 			Ui.Run(Menu, "Check for updates", "No");
 			Assert.Equal("A new version is available. Would you like to visit the website?", Ui.Messages.Last());
+			// A comma-decimal culture reads the dotted version as the same number.
+			File.WriteAllText(version, Version + "\n");
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				Ui.Run(Menu, "Check for updates");
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+			Assert.Equal("You have the latest version.", Ui.Messages.Last());
 		}
 
 		[Fact]

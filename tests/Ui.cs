@@ -125,7 +125,7 @@ namespace Lottery_C_Sharp.Tests
 			return File.ReadLines(path).Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(2).Take(count).Select(int.Parse).ToArray()).ToArray();
 		}
 
-		// Rows of (set, n numbers, highest match, times): no two share more than condition numbers,
+		// Rows of (set, n numbers, highest match, times): no row repeats a number, no two share more than condition numbers,
 		// the matches are those of the draws, and the rows are in order of highest match, times, numbers.
 		public static void Trimmed_and_sorted(int[][] rows, int n, int condition, int[][] draws)
 		{
@@ -133,6 +133,7 @@ namespace Lottery_C_Sharp.Tests
 			for (int i = 0; i < rows.Length; i++)
 			{
 				int[] set = rows[i].Skip(1).Take(n).ToArray();
+				Xunit.Assert.True(set.Distinct().Count() == n, "row " + i + " repeats a number");
 				for (int j = 0; j < i; j++)
 				{
 					Xunit.Assert.True(set.Intersect(rows[j].Skip(1).Take(n)).Count() <= condition, "rows " + j + " and " + i + " share too many numbers");
