@@ -12,6 +12,8 @@ namespace Lottery_C_Sharp.Tests
 	// The jobs every game's menu has, run through the main window on the game's seed numbers file.
 	public abstract class Game_tests
 	{
+		private const string Download_failed = "The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.";
+
 		protected abstract string Menu { get; }
 		protected abstract string Results_folder { get; }
 		protected abstract string Input_file { get; }
@@ -92,7 +94,7 @@ namespace Lottery_C_Sharp.Tests
 			File.Delete(served);
 			File.Delete(Ui.Input(Input_file));
 			Ui.Run(Menu, "Update numbers", "Yes");
-			Assert.Equal("The download cannot be completed now. There might be a problem with the website. Please check your internet connection, or try again later.", Ui.Messages.Last());
+			Assert.Equal(Download_failed, Ui.Messages.Last());
 			Assert.Equal(File.ReadAllLines(Seed), File.ReadAllLines(Ui.Input(Input_file)));
 			string[] draw = Appended_line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			draw[2] = (Highest_number + 1).ToString();
@@ -260,6 +262,8 @@ namespace Lottery_C_Sharp.Tests
 			string zip = Path.Combine(Ui.Web, Host, "numbers", "CombosAll-Amer.zip");
 			Directory.CreateDirectory(Path.GetDirectoryName(zip));
 			File.Delete(zip);
+			Ui.Run(Menu, "All combinations", "Yes", "Yes", "Cancel");
+			Assert.Contains(Download_failed, Ui.Messages);
 			ZipFile.CreateFromDirectory(stored, zip);
 			string sorted = Path.Combine(Ui.Home, Prefix + "_sorted.txt");
 			Ui.Run(Menu, "All combinations", "Yes", "Yes", Ui.File_name(Ui.Input("CombosAll/" + Prefix + "_combos_stored.txt")), "Yes", "No", Ui.File_name(sorted), "No", "No");
