@@ -4105,8 +4105,8 @@ namespace Lottery_C_Sharp
 
             long half_of_range = NUMLIMIT / 2;
             float num_count = rng_max * 5f / 2f;
-            pct_total = ((num_count - (float)rng_less_than_half) / num_count) * 100;
-            pct_total2 = ((num_count - (float)rng_greater_than_half) / num_count) * 100;
+            pct_total = ((num_count - rng_less_than_half) / num_count) * 100;
+            pct_total2 = ((num_count - rng_greater_than_half) / num_count) * 100;
             ss222 = "Half of number range (" + NUMLIMIT.ToString() + " / 2) = " + half_of_range.ToString() + "\r\n\r\n";
             ss222 = ss222 + "Less than or equal to " + half_of_range.ToString() + " = " + rng_less_than_half.ToString() + "\r\n\r\n";
             ss222 = ss222 + "- percent from half of total = " + pct_total.ToString() + "\r\n\r\n";
@@ -5049,8 +5049,8 @@ namespace Lottery_C_Sharp
             sort(draws);
             for (i = 1; i <= NUMLIMIT; i++)
             {
-                sortnums[i, 1] = (int)this.sortnums[i, 1];
-                sortnums[i, 2] = (int)this.sortnums[i, 2];
+                sortnums[i, 1] = this.sortnums[i, 1];
+                sortnums[i, 2] = this.sortnums[i, 2];
             }
 
             for (i = 1; i <= NUMLIMIT; i++)
@@ -5764,13 +5764,13 @@ namespace Lottery_C_Sharp
             }
             for (m = 1; m <= XLIMIT; m++)
             {
-                sortxball[m, 1] = (int)m;
+                sortxball[m, 1] = m;
                 sortxball[m, 2] = xballtotal[m];
             }
 
             for (m = 1; m <= NUMLIMIT; m++)
             {
-                sortnums[m, 1] = (int)m;
+                sortnums[m, 1] = m;
                 sortnums[m, 2] = numstotal[m];
             }
             m = 1;
@@ -6062,7 +6062,7 @@ namespace Lottery_C_Sharp
 
                 for (m = 1; m <= NUMLIMIT; m++)
                 {
-                    sortnums[m, 1] = (int)m;
+                    sortnums[m, 1] = m;
                     sortnums[m, 2] = numstotal[m];
                 }
                 for (m = 1; m <= NUMLIMIT; m++)
@@ -6089,7 +6089,7 @@ namespace Lottery_C_Sharp
                     {
                         if (nums[i, m] == sortnums[n, 1])
                         {
-                            numsrank[i, m] = (int)n;
+                            numsrank[i, m] = n;
                         }
                     }
                 }

@@ -4331,13 +4331,13 @@ namespace Lottery_C_Sharp
 
             for (temp_i = 1; temp_i <= XLIMIT; temp_i++)
             {
-                sortxball[temp_i, 1] = (int)temp_i;
+                sortxball[temp_i, 1] = temp_i;
                 sortxball[temp_i, 2] = xballtotal[temp_i];
             }
 
             for (temp_i = 1; temp_i <= NUMLIMIT; temp_i++)
             {
-                sortnums[temp_i, 1] = (int)temp_i;
+                sortnums[temp_i, 1] = temp_i;
                 sortnums[temp_i, 2] = numstotal[temp_i];
             }
 
@@ -4698,7 +4698,7 @@ namespace Lottery_C_Sharp
                 }
                 for (j = 1; j <= NUMLIMIT; j++)
                 {
-                    sortnums[j, 1] = (int)j;
+                    sortnums[j, 1] = j;
                     sortnums[j, 2] = numstotal[j];
                 }
                 for (j = 1; j <= NUMLIMIT; j++)

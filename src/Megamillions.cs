@@ -1334,11 +1334,11 @@ ProgressChangedEventArgs e)
                                     {
                                         i++;
                                         combos_total++;
-                                        best_combos[i, 1] = (int)bestpicksnums20[i1, 1];
-                                        best_combos[i, 2] = (int)bestpicksnums20[i2, 1];
-                                        best_combos[i, 3] = (int)bestpicksnums20[i3, 1];
-                                        best_combos[i, 4] = (int)bestpicksnums20[i4, 1];
-                                        best_combos[i, 5] = (int)bestpicksnums20[i5, 1];
+                                        best_combos[i, 1] = bestpicksnums20[i1, 1];
+                                        best_combos[i, 2] = bestpicksnums20[i2, 1];
+                                        best_combos[i, 3] = bestpicksnums20[i3, 1];
+                                        best_combos[i, 4] = bestpicksnums20[i4, 1];
+                                        best_combos[i, 5] = bestpicksnums20[i5, 1];
                                     }
                                 }
                                 else
@@ -2355,11 +2355,11 @@ ProgressChangedEventArgs e)
                                     continue;
                                 }
                                 combos_total++;
-                                best_combos[combos_total, 1] = (int)sortnums[k, 1];
-                                best_combos[combos_total, 2] = (int)sortnums[l, 1];
-                                best_combos[combos_total, 3] = (int)sortnums[m, 1];
-                                best_combos[combos_total, 4] = (int)sortnums[n, 1];
-                                best_combos[combos_total, 5] = (int)sortnums[o, 1];
+                                best_combos[combos_total, 1] = sortnums[k, 1];
+                                best_combos[combos_total, 2] = sortnums[l, 1];
+                                best_combos[combos_total, 3] = sortnums[m, 1];
+                                best_combos[combos_total, 4] = sortnums[n, 1];
+                                best_combos[combos_total, 5] = sortnums[o, 1];
                             }
                         }
                     }
@@ -2526,7 +2526,7 @@ ProgressChangedEventArgs e)
 
             for (i = 1; i <= 5; i++)
             {
-                nextranks[i] = (int)gaps[i];
+                nextranks[i] = gaps[i];
                 str = str + i.ToString() + " = " + gaps[i].ToString() + "    ";
             }
 
@@ -2559,11 +2559,11 @@ ProgressChangedEventArgs e)
                                 {
                                     combos_total++;
 
-                                    best_combos[combos_total, 1] = (int)sortnums[index_i, 1];
-                                    best_combos[combos_total, 2] = (int)sortnums[index_j, 1];
-                                    best_combos[combos_total, 3] = (int)sortnums[index_k, 1];
-                                    best_combos[combos_total, 4] = (int)sortnums[index_l, 1];
-                                    best_combos[combos_total, 5] = (int)sortnums[index_m, 1];
+                                    best_combos[combos_total, 1] = sortnums[index_i, 1];
+                                    best_combos[combos_total, 2] = sortnums[index_j, 1];
+                                    best_combos[combos_total, 3] = sortnums[index_k, 1];
+                                    best_combos[combos_total, 4] = sortnums[index_l, 1];
+                                    best_combos[combos_total, 5] = sortnums[index_m, 1];
                                 }
                             }
                         }
@@ -2772,11 +2772,11 @@ ProgressChangedEventArgs e)
                                     continue;
                                 }
                                 combos_total++;
-                                best_combos[combos_total, 1] = (int)sortnums[k, 1];
-                                best_combos[combos_total, 2] = (int)sortnums[l, 1];
-                                best_combos[combos_total, 3] = (int)sortnums[m, 1];
-                                best_combos[combos_total, 4] = (int)sortnums[n, 1];
-                                best_combos[combos_total, 5] = (int)sortnums[o, 1];
+                                best_combos[combos_total, 1] = sortnums[k, 1];
+                                best_combos[combos_total, 2] = sortnums[l, 1];
+                                best_combos[combos_total, 3] = sortnums[m, 1];
+                                best_combos[combos_total, 4] = sortnums[n, 1];
+                                best_combos[combos_total, 5] = sortnums[o, 1];
                             }
                         }
                     }
@@ -3356,13 +3356,13 @@ ProgressChangedEventArgs e)
                 outFile.WriteLine(line);
             }
 
-            avg_all_matches = avg_all_matches / (float)draws;
-            avg_matches[2] = avg_matches[2] / (float)draws;
-            avg_matches[3] = avg_matches[3] / (float)draws;
-            avg_matches[4] = avg_matches[4] / (float)draws;
-            avg_matches[5] = avg_matches[5] / (float)draws;
-            avg_matches[6] = avg_matches[6] / (float)draws;
-            avg_matches[7] = avg_matches[7] / (float)draws;
+            avg_all_matches = avg_all_matches / draws;
+            avg_matches[2] = avg_matches[2] / draws;
+            avg_matches[3] = avg_matches[3] / draws;
+            avg_matches[4] = avg_matches[4] / draws;
+            avg_matches[5] = avg_matches[5] / draws;
+            avg_matches[6] = avg_matches[6] / draws;
+            avg_matches[7] = avg_matches[7] / draws;
 
             line = "\r\nMatch number average = " + avg_all_matches.ToString("F") +
                 "  Matches averages =  " + "0 = " + avg_matches[2].ToString("F") +
@@ -3434,13 +3434,13 @@ ProgressChangedEventArgs e)
                 outFile.WriteLine(line);
             }
 
-            avg_all_matches = avg_all_matches / (float) draws;
-            avg_matches[0] = avg_matches[0] / (float) draws;
-            avg_matches[1] = avg_matches[1] / (float) draws;
-            avg_matches[2] = avg_matches[2] / (float) draws;
-            avg_matches[3] = avg_matches[3] / (float) draws;
-            avg_matches[4] = avg_matches[4] / (float) draws;
-            avg_matches[5] = avg_matches[5] / (float) draws;
+            avg_all_matches = avg_all_matches / draws;
+            avg_matches[0] = avg_matches[0] / draws;
+            avg_matches[1] = avg_matches[1] / draws;
+            avg_matches[2] = avg_matches[2] / draws;
+            avg_matches[3] = avg_matches[3] / draws;
+            avg_matches[4] = avg_matches[4] / draws;
+            avg_matches[5] = avg_matches[5] / draws;
 
             line = "\r\nMatch number average = " + avg_all_matches.ToString("F") + 
                 "  Matches averages =  " + "0 = " + avg_matches[0].ToString("F") +
@@ -3665,12 +3665,12 @@ ProgressChangedEventArgs e)
 
             outFile.WriteLine("\r\n\r\n");
 
-            long half_nums = (long)(NUMLIMIT / 2);
+            long half_nums = NUMLIMIT / 2;
 
             float half_count = ((float)rng_max * 5) / 2.0f;
 
-            percent1 = (float)(half_count - (float)rng_less_than_half) / half_count * 100.0f;
-            percent2 = (float)(half_count - (float)rng_greater_than_half) / half_count * 100.0f;
+            percent1 = (float)(half_count - rng_less_than_half) / half_count * 100.0f;
+            percent2 = (float)(half_count - rng_greater_than_half) / half_count * 100.0f;
 
             line = "Half of number range (75 / 2) = " + half_nums.ToString() + "\r\n\r\n";
             line = line + "Less than or equal to " + half_nums.ToString() + " = " + rng_less_than_half + "\r\n\r\n";
@@ -4952,7 +4952,7 @@ ProgressChangedEventArgs e)
             }
             for (i = 1; i <= NUMLIMIT; i++)
             {
-                sortnums[i, 1] = (int)i;
+                sortnums[i, 1] = i;
                 sortnums[i, 2] = numstotal[i];
             }
 
@@ -5154,17 +5154,17 @@ ProgressChangedEventArgs e)
                     
                     if (j <= COMBOS_LIMIT)
                     {
-                        bestpicksnums20[(int)sortnums[j, 1], 2]++;
+                        bestpicksnums20[sortnums[j, 1], 2]++;
                     }
                     
                     if (j <= 10)
                     {
-                        bestpicksnums10[(int)sortnums[j, 1], 2]++;
+                        bestpicksnums10[sortnums[j, 1], 2]++;
                     }
 
                     if (j <= 5)
                     {
-                        bestpicksnums5[(int)sortnums[j, 1], 2]++;
+                        bestpicksnums5[sortnums[j, 1], 2]++;
                     }
                 }
 
@@ -5531,7 +5531,7 @@ ProgressChangedEventArgs e)
                 {
                     for (j = 1; j <= 5; j++)
                     {
-                        combosrankavg[j] = (int)numsrankavg[j];
+                        combosrankavg[j] = numsrankavg[j];
                     }
                     combos_drawstosort = draws;
                 }
@@ -5563,7 +5563,7 @@ ProgressChangedEventArgs e)
                         dates = dates + " ";
                     }
 
-                    k = (int)numsrankavg[j];
+                    k = numsrankavg[j];
                     temp = k.ToString();
                     dates = dates + "           " + temp;
                 }

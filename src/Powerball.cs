@@ -2578,7 +2578,7 @@ namespace Lottery_C_Sharp
 
             for (combos = 1; combos <= all_combos_total; combos++)
             {
-                long combos2 = (long)combos;
+                long combos2 = combos;
                 res = combos2.ToString();
                 if (combos2 < 10) res += " ";
                 if (combos2 < 100) res += " ";
@@ -3924,8 +3924,8 @@ namespace Lottery_C_Sharp
             float t;
             g = ((long)(NUMLIMIT + 1) / 2) - 1;
             q = (float)(rng_max * 5) / 2;
-            t = (q - (float)rng_less_than_half) / q * 100;
-            float u = (q - (float)rng_greater_than_half) / q * 100;
+            t = (q - rng_less_than_half) / q * 100;
+            float u = (q - rng_greater_than_half) / q * 100;
             res = "Half of number range (69 / 2) = " + g.ToString() + "\r\n\r\n";
             res = res + "Less than or equal to " + g.ToString() + " = " + rng_less_than_half.ToString() + "\r\n\r\n";
             res = res + "- percent from half of total = " + t.ToString() + "\r\n\r\n";
@@ -5399,7 +5399,7 @@ namespace Lottery_C_Sharp
 
             for (l = 1; l <= XLIMIT; l++)
             {
-                for (i = (int)l + 1; i <= XLIMIT; i++)
+                for (i = l + 1; i <= XLIMIT; i++)
                 {
                     j = 2;
                     if (sortxball[l, j] > sortxball[i, j])
@@ -5419,7 +5419,7 @@ namespace Lottery_C_Sharp
                 j = 1;
                 if (sortxball[l, j] > XBALL_FILTER)
                 {
-                    for (i = (int)l + 1; i <= XLIMIT; i++)
+                    for (i = l + 1; i <= XLIMIT; i++)
                     {
                         if (sortxball[i, j] <= XBALL_FILTER)
                         {
@@ -5440,7 +5440,7 @@ namespace Lottery_C_Sharp
                 j = 1;
                 if (sortxball[l, j] > XBALL_FILTER)
                 {
-                    for (i = (int)l + 1; i <= XLIMIT; i++)
+                    for (i = l + 1; i <= XLIMIT; i++)
                     {
                         if (sortxball[i, j] > XBALL_FILTER)
                         {
@@ -5460,7 +5460,7 @@ namespace Lottery_C_Sharp
 
             for (l = 1; l <= NUMLIMIT; l++)
             {
-                for (i = (int)l + 1; i <= NUMLIMIT; i++)
+                for (i = l + 1; i <= NUMLIMIT; i++)
                 {
                     j = 2;
                     if (sortnums[l, j] > sortnums[i, j])
@@ -5480,7 +5480,7 @@ namespace Lottery_C_Sharp
                 j = 1;
                 if (sortnums[l, j] > NUMS_FILTER)
                 {
-                    for (i = (int)l + 1; i <= NUMLIMIT; i++)
+                    for (i = l + 1; i <= NUMLIMIT; i++)
                     {
                         if (sortnums[i, j] <= NUMS_FILTER)
                         {
@@ -5501,7 +5501,7 @@ namespace Lottery_C_Sharp
                 j = 1;
                 if (sortnums[l, j] > NUMS_FILTER)
                 {
-                    for (i = (int)l + 1; i <= NUMLIMIT; i++)
+                    for (i = l + 1; i <= NUMLIMIT; i++)
                     {
                         if (sortnums[i, j] > NUMS_FILTER)
                         {
@@ -5740,7 +5740,7 @@ namespace Lottery_C_Sharp
                 }
                 for (i = 1; i <= NUMLIMIT; i++)
                 {
-                    sortnums[i, 1] = (int)i;
+                    sortnums[i, 1] = i;
                     sortnums[i, 2] = numstotal[i];
                 }
                 for (i = 1; i <= NUMLIMIT; i++)
@@ -5769,7 +5769,7 @@ namespace Lottery_C_Sharp
                     j = 1;
                     if (sortnums[i, j] > NUMS_FILTER)
                     {
-                        for (l = (int)i + 1; l <= NUMLIMIT; l++)
+                        for (l = i + 1; l <= NUMLIMIT; l++)
                         {
                             if (sortnums[l, j] <= NUMS_FILTER)
                             {
@@ -5790,7 +5790,7 @@ namespace Lottery_C_Sharp
                     j = 1;
                     if (sortnums[i, j] > NUMS_FILTER)
                     {
-                        for (l = (int)i + 1; l <= NUMLIMIT; l++)
+                        for (l = i + 1; l <= NUMLIMIT; l++)
                         {
                             if (sortnums[l, j] > NUMS_FILTER)
                             {
