@@ -2741,18 +2741,18 @@ namespace Lottery_C_Sharp
 
 				}
 			}
-			Random rrr = new Random();
+			Random r = new Random();
 			for (i = 1; i <= 100000; i++)
 			{
 				combos_total++;
 				for (j = 1; j <= 5; j++)
 				{
-					best_combos[combos_total, j] = rrr.Next(1, 51);
+					best_combos[combos_total, j] = r.Next(1, 51);
 					for (k = j - 1; k >= 1; k--)
 					{
 						while (best_combos[combos_total, j] == best_combos[combos_total, k])
 						{
-							best_combos[combos_total, j] = rrr.Next(1, 51);
+							best_combos[combos_total, j] = r.Next(1, 51);
 							k = j - 1;
 						}
 					}
@@ -3035,19 +3035,19 @@ namespace Lottery_C_Sharp
 				}
 			}
 
-			Random rrr = new Random();
+			Random r = new Random();
 			for (i = 1; i <= rng_max; i++)
 			{
 
 				combos_total++;
 				for (j = 1; j <= 5; j++)
 				{
-					best_combos[combos_total, j] = rrr.Next(1, 51);
+					best_combos[combos_total, j] = r.Next(1, 51);
 					for (k = j - 1; k >= 1; k--)
 					{
 						while (best_combos[combos_total, j] == best_combos[combos_total, k])
 						{
-							best_combos[combos_total, j] = rrr.Next(1, 51);
+							best_combos[combos_total, j] = r.Next(1, 51);
 							k = j - 1;
 						}
 					}
@@ -3251,9 +3251,9 @@ namespace Lottery_C_Sharp
 				result.line1 = result.line1 + j[5].ToString() + " number of times    average match = ";
 			}
 
-			int MultiOut = j[0] * 0 + j[1] * 1 + j[2] * 2 + j[3] * 3 + j[4] * 4 + j[5] * 5;
-			int DivideOut = j[0] + j[1] + j[2] + j[3] + j[4] + j[5];
-			result.avg = (float)MultiOut / (float)DivideOut;
+			int matchtotal = j[0] * 0 + j[1] * 1 + j[2] * 2 + j[3] * 3 + j[4] * 4 + j[5] * 5;
+			int matchcount = j[0] + j[1] + j[2] + j[3] + j[4] + j[5];
+			result.avg = (float)matchtotal / (float)matchcount;
 			result.line1 += result.avg.ToString("F");
 			result.line1 += "  Matches:  ";
 			for (q = 0; q <= 5; q++)
@@ -3440,17 +3440,17 @@ namespace Lottery_C_Sharp
 			rng_avg = rng_count / 50;
 
 
-			Random rrr = new Random();
+			Random r = new Random();
 			for (long j = 1; j <= rng_max; j++)
 			{
 				for (int i = 1; i <= 5; i++)
 				{
-					nums_rng[j, i] = rrr.Next(1, 51);
+					nums_rng[j, i] = r.Next(1, 51);
 					for (int k = i - 1; k >= 1; k--)
 					{
 						while (nums_rng[j, i] == nums_rng[j, k])
 						{
-							nums_rng[j, i] = rrr.Next(1, 51);
+							nums_rng[j, i] = r.Next(1, 51);
 							k = i - 1;
 
 						}

@@ -406,7 +406,7 @@ namespace Lottery_C_Sharp
         public void process_ej_write_data()
         {
             int i, n, j;
-            string et12 = "";
+            string line = "";
             
             SaveFileDialog f1 = new SaveFileDialog();
             f1.Filter = "Text Files | *.txt";
@@ -417,38 +417,38 @@ namespace Lottery_C_Sharp
                 StreamWriter outFile = new StreamWriter(f1.OpenFile());
                 string fileName = f1.FileName;
 
-                et12 = combos_headers;
-                outFile.WriteLine(et12);
+                line = combos_headers;
+                outFile.WriteLine(line);
                 for (i = draws; i >= 1; i--)
                 {
-                    et12 = i.ToString();
+                    line = i.ToString();
                     if (i < 10)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
                     if (i < 100)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
                     if (i < 1000)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
-                    et12 = et12 + "  ";
+                    line = line + "  ";
 
-                    et12 = et12 + ej_date[i];
+                    line = line + ej_date[i];
 
                     for (n = 1; n <= 6; ++n)
                     {
                         if (ej_nums[i, n] < 10)
                         {
-                            et12 = et12 + " ";
+                            line = line + " ";
                         }
-                        et12 = et12 + "  ";
-                        et12 = et12 + ej_nums[i, n];
+                        line = line + "  ";
+                        line = line + ej_nums[i, n];
                     }
 
-                    outFile.WriteLine(et12);
+                    outFile.WriteLine(line);
                 }
                 outFile.Close();
                 Process.Start("Notepad.exe", fileName);
@@ -458,7 +458,7 @@ namespace Lottery_C_Sharp
         public void process_ej_write_data_all()
         {
             int i, n, j;
-            string et12 = "";
+            string line = "";
 
             SaveFileDialog f1 = new SaveFileDialog();
             f1.Filter = "Text Files | *.txt";
@@ -469,38 +469,38 @@ namespace Lottery_C_Sharp
                 StreamWriter outFile = new StreamWriter(f1.OpenFile());
                 string fileName = f1.FileName;
 
-                et12 = combos_headers;
-                outFile.WriteLine(et12);
+                line = combos_headers;
+                outFile.WriteLine(line);
                 for (i = 1; i <= draws; i++)
                 {
-                    et12 = i.ToString();
+                    line = i.ToString();
                     if (i < 10)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
                     if (i < 100)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
                     if (i < 1000)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
-                    et12 = et12 + "  ";
+                    line = line + "  ";
 
-                    et12 = et12 + ej_date[i];
+                    line = line + ej_date[i];
 
                     for (n = 1; n <= 6; ++n)
                     {
                         if (ej_nums[i, n] < 10)
                         {
-                            et12 = et12 + " ";
+                            line = line + " ";
                         }
-                        et12 = et12 + "  ";
-                        et12 = et12 + ej_nums[i, n];
+                        line = line + "  ";
+                        line = line + ej_nums[i, n];
                     }
 
-                    outFile.WriteLine(et12);
+                    outFile.WriteLine(line);
                 }
                 outFile.Close();
                 Process.Start("Notepad.exe", fileName);
@@ -653,7 +653,7 @@ namespace Lottery_C_Sharp
         public void process_em_write_data_all()
         {
             int i, n, j;
-            string et12 = "";
+            string line = "";
 
             SaveFileDialog f1 = new SaveFileDialog();
             f1.Filter = "Text Files | *.txt";
@@ -667,47 +667,47 @@ namespace Lottery_C_Sharp
                 int draw = 1;
                 for (i = 1; i <= draws; i++)
                 {
-                    et12 = draw.ToString();
+                    line = draw.ToString();
                     if (draw < 10)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
                     if (draw < 100)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
                     if (draw < 1000)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
-                    et12 = et12 + "  ";
+                    line = line + "  ";
                     draw++;
 
-                    et12 = et12 + em_date[i];
+                    line = line + em_date[i];
 
                     for (n = 1; n <= 5; ++n)
                     {
                         if (em_nums[i, n] < 10)
                         {
-                            et12 = et12 + " ";
+                            line = line + " ";
                         }
-                        et12 = et12 + "  ";
-                        et12 = et12 + em_nums[i, n];
+                        line = line + "  ";
+                        line = line + em_nums[i, n];
                     }
-                    et12 = et12 + "  ";
+                    line = line + "  ";
                     if (em_s1[i] < 10)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
-                    et12 = et12 + em_s1[i];
-                    et12 = et12 + "  ";
+                    line = line + em_s1[i];
+                    line = line + "  ";
                     if (em_s2[i] < 10)
                     {
-                        et12 = et12 + " ";
+                        line = line + " ";
                     }
-                    et12 = et12 + em_s2[i];
+                    line = line + em_s2[i];
 
-                    outFile.WriteLine(et12);
+                    outFile.WriteLine(line);
                 }
                 outFile.Close();
                 Process.Start("Notepad.exe", fileName);
@@ -4004,7 +4004,7 @@ namespace Lottery_C_Sharp
         public void random_generator_output(int rng_max)
         {
             long i, j;
-            string ss, s, ss222;
+            string ss, s, report;
             float pct_total, pct_total2;
 
             StreamWriter outFile = new StreamWriter(outputFolderGame + "randomnumbers.txt", true);
@@ -4107,16 +4107,16 @@ namespace Lottery_C_Sharp
             float num_count = rng_max * 5f / 2f;
             pct_total = ((num_count - rng_less_than_half) / num_count) * 100;
             pct_total2 = ((num_count - rng_greater_than_half) / num_count) * 100;
-            ss222 = "Half of number range (" + NUMLIMIT.ToString() + " / 2) = " + half_of_range.ToString() + "\r\n\r\n";
-            ss222 = ss222 + "Less than or equal to " + half_of_range.ToString() + " = " + rng_less_than_half.ToString() + "\r\n\r\n";
-            ss222 = ss222 + "- percent from half of total = " + pct_total.ToString() + "\r\n\r\n";
-            ss222 = ss222 + "Greater than " + half_of_range.ToString() + " = " + rng_greater_than_half.ToString() + "\r\n\r\n";
-            ss222 = ss222 + "- percent from half of total = " + pct_total2.ToString() + "\r\n\r\n";
-            ss222 = ss222 + "First half of numbers less than or equal to " + half_of_range.ToString() + " = " + rng_bottom_half_LT.ToString() + "\r\n\r\n";
-            ss222 = ss222 + "First half of numbers greater than " + half_of_range.ToString() + " = " + rng_bottom_half_GT.ToString() + "\r\n\r\n";
-            ss222 = ss222 + "Second half of numbers less than or equal to " + half_of_range.ToString() + " = " + rng_top_half_LT.ToString() + "\r\n\r\n";
-            ss222 = ss222 + "Second half of numbers greater than " + half_of_range.ToString() + " = " + rng_top_half_GT.ToString() + "\r\n";
-            outFile.WriteLine(ss222);
+            report = "Half of number range (" + NUMLIMIT.ToString() + " / 2) = " + half_of_range.ToString() + "\r\n\r\n";
+            report = report + "Less than or equal to " + half_of_range.ToString() + " = " + rng_less_than_half.ToString() + "\r\n\r\n";
+            report = report + "- percent from half of total = " + pct_total.ToString() + "\r\n\r\n";
+            report = report + "Greater than " + half_of_range.ToString() + " = " + rng_greater_than_half.ToString() + "\r\n\r\n";
+            report = report + "- percent from half of total = " + pct_total2.ToString() + "\r\n\r\n";
+            report = report + "First half of numbers less than or equal to " + half_of_range.ToString() + " = " + rng_bottom_half_LT.ToString() + "\r\n\r\n";
+            report = report + "First half of numbers greater than " + half_of_range.ToString() + " = " + rng_bottom_half_GT.ToString() + "\r\n\r\n";
+            report = report + "Second half of numbers less than or equal to " + half_of_range.ToString() + " = " + rng_top_half_LT.ToString() + "\r\n\r\n";
+            report = report + "Second half of numbers greater than " + half_of_range.ToString() + " = " + rng_top_half_GT.ToString() + "\r\n";
+            outFile.WriteLine(report);
 
             outFile.WriteLine("\r\n");
             outFile.WriteLine("Total = " + rng_count.ToString() + " numbers generated\r\n");

@@ -3326,64 +3326,64 @@ namespace Lottery_C_Sharp
             int countsin, countsin4;
             int j, k;
             bool f2, f3, f4, f5;
-            int temp_coinflip, temp_coinflip3, temp_coinflip5, temp_coinflip4;
+            int match2_count, match3_count, match4_count, match5_count;
             for (countsin = 1; countsin <= combos_total; countsin++)
             {
                 f2 = false; f3 = false; f4 = false; f5 = false;
-                temp_coinflip = 0; temp_coinflip3 = 0; temp_coinflip5 = 0; temp_coinflip4 = 0;
+                match2_count = 0; match3_count = 0; match4_count = 0; match5_count = 0;
                 for (countsin4 = 1; countsin4 <= draws; countsin4++)
                 {
-                    int temp_coinflip9 = 0;
+                    int match_count = 0;
                     for (j = 1; j <= 5; j++)
                     {
                         for (k = 1; k <= 5; k++)
                         {
                             if (best_combos[countsin, j] == nums[countsin4, k])
                             {
-                                temp_coinflip9++;
+                                match_count++;
                             }
                         }
                     }
-                    if (temp_coinflip9 == 2)
+                    if (match_count == 2)
                     {
                         f2 = true;
-                        temp_coinflip++;
+                        match2_count++;
                     }
-                    else if (temp_coinflip9 == 3)
+                    else if (match_count == 3)
                     {
                         f3 = true;
-                        temp_coinflip3++;
+                        match3_count++;
                     }
-                    else if (temp_coinflip9 == 4)
+                    else if (match_count == 4)
                     {
                         f4 = true;
-                        temp_coinflip5++;
+                        match4_count++;
                     }
-                    else if (temp_coinflip9 == 5)
+                    else if (match_count == 5)
                     {
                         f5 = true;
-                        temp_coinflip4++;
+                        match5_count++;
                     }
                 }
-                if (temp_coinflip4 > 0)
+                if (match5_count > 0)
                 {
                     f2 = false;
                     f3 = false;
                     f4 = false;
                 }
-                else if (temp_coinflip5 > 0)
+                else if (match4_count > 0)
                 {
                     f2 = false;
                     f3 = false;
                     f5 = false;
                 }
-                else if (temp_coinflip3 > 0)
+                else if (match3_count > 0)
                 {
                     f2 = false;
                     f4 = false;
                     f5 = false;
                 }
-                else if (temp_coinflip > 0)
+                else if (match2_count > 0)
                 {
                     f3 = false;
                     f4 = false;
@@ -3393,22 +3393,22 @@ namespace Lottery_C_Sharp
                 if (f2)
                 {
                     best_combos[countsin, 6] = 2;
-                    best_combos[countsin, 7] = temp_coinflip;
+                    best_combos[countsin, 7] = match2_count;
                 }
                 else if (f3)
                 {
                     best_combos[countsin, 6] = 3;
-                    best_combos[countsin, 7] = temp_coinflip3;
+                    best_combos[countsin, 7] = match3_count;
                 }
                 else if (f4)
                 {
                     best_combos[countsin, 6] = 4;
-                    best_combos[countsin, 7] = temp_coinflip5;
+                    best_combos[countsin, 7] = match4_count;
                 }
                 else if (f5)
                 {
                     best_combos[countsin, 6] = 5;
-                    best_combos[countsin, 7] = temp_coinflip4;
+                    best_combos[countsin, 7] = match5_count;
                 }
             }
         }
@@ -3523,7 +3523,7 @@ namespace Lottery_C_Sharp
             int check_line = 1;
             bool f2, f3, f4, f5;
             bool matches_check2;
-            int temp_coinflip, temp_coinflip3, temp_coinflip5, temp_coinflip4, temp_coinflip6;
+            int match2_count, match3_count, match4_count, match5_count, match_max;
             Dialog1 form1 = new Dialog1();
             matches_check2 = true;
             while (matches_check2)// this section is for the Matches textbox, and input validation
@@ -3633,7 +3633,7 @@ namespace Lottery_C_Sharp
                                     {
                                         matches_check2 = false;
                                         f2 = false; f3 = false; f4 = false; f5 = false;//2, 3, 4, 5
-                                        temp_coinflip = 0; temp_coinflip3 = 0; temp_coinflip5 = 0; temp_coinflip4 = 0; temp_coinflip6 = 0;
+                                        match2_count = 0; match3_count = 0; match4_count = 0; match5_count = 0; match_max = 0;
                                         for (int temp_2a = 1; temp_2a <= combos_total; temp_2a++)
                                         {
                                             int temp_2 = 0;
@@ -3647,15 +3647,15 @@ namespace Lottery_C_Sharp
                                                     }
                                                 }
                                             }
-                                            if (temp_2 > temp_coinflip6)
+                                            if (temp_2 > match_max)
                                             {
-                                                temp_coinflip6 = temp_2;
+                                                match_max = temp_2;
                                             }
-                                            if (temp_2 == 2 && temp_2 >= temp_coinflip6)
+                                            if (temp_2 == 2 && temp_2 >= match_max)
                                             {
                                                 f2 = true;
-                                                temp_coinflip++;
-                                                if (temp_coinflip == 1)
+                                                match2_count++;
+                                                if (match2_count == 1)
                                                 {
                                                     check_line = temp_2a;
                                                     for (int temp_3 = 1; temp_3 <= 5; temp_3++)
@@ -3664,11 +3664,11 @@ namespace Lottery_C_Sharp
                                                     }
                                                 }
                                             }
-                                            else if (temp_2 == 3 && temp_2 >= temp_coinflip6)
+                                            else if (temp_2 == 3 && temp_2 >= match_max)
                                             {
                                                 f3 = true;
-                                                temp_coinflip3++;
-                                                if (temp_coinflip3 == 1)
+                                                match3_count++;
+                                                if (match3_count == 1)
                                                 {
                                                     check_line = temp_2a;
                                                     for (int temp_3 = 1; temp_3 <= 5; temp_3++)
@@ -3677,11 +3677,11 @@ namespace Lottery_C_Sharp
                                                     }
                                                 }
                                             }
-                                            else if (temp_2 == 4 && temp_2 >= temp_coinflip6)
+                                            else if (temp_2 == 4 && temp_2 >= match_max)
                                             {
                                                 f4 = true;
-                                                temp_coinflip5++;
-                                                if (temp_coinflip5 == 1)
+                                                match4_count++;
+                                                if (match4_count == 1)
                                                 {
                                                     check_line = temp_2a;
                                                     for (int temp_3 = 1; temp_3 <= 5; temp_3++)
@@ -3690,11 +3690,11 @@ namespace Lottery_C_Sharp
                                                     }
                                                 }
                                             }
-                                            else if (temp_2 == 5 && temp_2 >= temp_coinflip6)
+                                            else if (temp_2 == 5 && temp_2 >= match_max)
                                             {
                                                 f5 = true;
-                                                temp_coinflip4++;
-                                                if (temp_coinflip4 == 1)
+                                                match5_count++;
+                                                if (match5_count == 1)
                                                 {
                                                     check_line = temp_2a;
                                                     for (int temp_3 = 1; temp_3 <= 5; temp_3++)
@@ -3704,25 +3704,25 @@ namespace Lottery_C_Sharp
                                                 }
                                             }
                                         }
-                                        if (temp_coinflip4 > 0)
+                                        if (match5_count > 0)
                                         {
                                             f2 = false;
                                             f3 = false;
                                             f4 = false;
                                         }
-                                        else if (temp_coinflip5 > 0)
+                                        else if (match4_count > 0)
                                         {
                                             f2 = false;
                                             f3 = false;
                                             f5 = false;
                                         }
-                                        else if (temp_coinflip3 > 0)
+                                        else if (match3_count > 0)
                                         {
                                             f2 = false;
                                             f4 = false;
                                             f5 = false;
                                         }
-                                        else if (temp_coinflip > 0)
+                                        else if (match2_count > 0)
                                         {
                                             f3 = false;
                                             f4 = false;
@@ -3866,7 +3866,7 @@ namespace Lottery_C_Sharp
             int i, j, int_check;
             int[] check_inputs = new int[6 + 1];
             bool f2, f3, f4, f5, f6;
-            int temp_coinflip, temp_coinflip2, temp_coinflip3, temp_coinflip4, temp_coinflip5;
+            int match2_count, match3_count, match4_count, match5_count, match6_count;
             bool matches_check2;
             Dialog1 form1 = new Dialog1();
             matches_check2 = true;
@@ -3980,7 +3980,7 @@ namespace Lottery_C_Sharp
                                     {
                                         matches_check2 = false;
                                         f2 = false; f3 = false; f4 = false; f5 = false; f6 = false;
-                                        temp_coinflip = 0; temp_coinflip2 = 0; temp_coinflip3 = 0; temp_coinflip4 = 0; temp_coinflip5 = 0;
+                                        match2_count = 0; match3_count = 0; match4_count = 0; match5_count = 0; match6_count = 0;
                                         for (i = 1; i <= draws; i++)
                                         {
                                             int temp_2 = 0;
@@ -3997,61 +3997,61 @@ namespace Lottery_C_Sharp
                                             if (temp_2 == 2)
                                             {
                                                 f2 = true;
-                                                temp_coinflip++;
+                                                match2_count++;
                                             }
                                             else if (temp_2 == 3)
                                             {
                                                 f3 = true;
-                                                temp_coinflip2++;
+                                                match3_count++;
                                             }
                                             else if (temp_2 == 4)
                                             {
                                                 f4 = true;
-                                                temp_coinflip3++;
+                                                match4_count++;
                                             }
                                             else if (temp_2 == 5)
                                             {
                                                 f5 = true;
-                                                temp_coinflip4++;
+                                                match5_count++;
                                             }
                                             if (xball[i] == check_inputs[6])
                                             {
                                                 if (temp_2 == 5)
                                                 {
                                                     f6 = true;
-                                                    temp_coinflip5++;
+                                                    match6_count++;
                                                 }
                                             }
                                         }
-                                        if (temp_coinflip5 > 0)
+                                        if (match6_count > 0)
                                         {
                                             f2 = false;
                                             f3 = false;
                                             f4 = false;
                                             f5 = false;
                                         }
-                                        else if (temp_coinflip4 > 0)
+                                        else if (match5_count > 0)
                                         {
                                             f2 = false;
                                             f3 = false;
                                             f4 = false;
                                             f6 = false;
                                         }
-                                        else if (temp_coinflip3 > 0)
+                                        else if (match4_count > 0)
                                         {
                                             f2 = false;
                                             f3 = false;
                                             f5 = false;
                                             f6 = false;
                                         }
-                                        else if (temp_coinflip2 > 0)
+                                        else if (match3_count > 0)
                                         {
                                             f2 = false;
                                             f4 = false;
                                             f5 = false;
                                             f6 = false;
                                         }
-                                        else if (temp_coinflip > 0)
+                                        else if (match2_count > 0)
                                         {
                                             f3 = false;
                                             f4 = false;
@@ -4061,24 +4061,24 @@ namespace Lottery_C_Sharp
 
                                         if (f2)
                                         {
-                                            text2 = "Your numbers found only the matches of 2 numbers " + temp_coinflip.ToString() + " number of times.";
+                                            text2 = "Your numbers found only the matches of 2 numbers " + match2_count.ToString() + " number of times.";
                                         }
                                         else if (f3)
                                         {
-                                            text2 = "Your numbers found only the matches of 3 numbers " + temp_coinflip2.ToString() + " number of times.";
+                                            text2 = "Your numbers found only the matches of 3 numbers " + match3_count.ToString() + " number of times.";
                                         }
                                         else if (f4)
                                         {
-                                            text2 = "Your numbers found only the matches of 4 numbers " + temp_coinflip3.ToString() + " number of times.";
+                                            text2 = "Your numbers found only the matches of 4 numbers " + match4_count.ToString() + " number of times.";
                                         }
                                         else if (f5)
                                         {
-                                            text2 = "Your numbers found only the matches of 5 numbers " + temp_coinflip4.ToString() + " number of times.";
+                                            text2 = "Your numbers found only the matches of 5 numbers " + match5_count.ToString() + " number of times.";
 
                                         }
                                         else if (f6)
                                         {
-                                            text2 = "Your numbers found the matches of 6 numbers " + temp_coinflip5.ToString() + " number of times.";
+                                            text2 = "Your numbers found the matches of 6 numbers " + match6_count.ToString() + " number of times.";
 
                                         }
                                         else

@@ -664,13 +664,13 @@ namespace Lottery_C_Sharp
 
         public bool downloadFile(string inputFile, string path)
         {
-            string ourls;
-            ourls = remoteSite + inputFile;
+            string url;
+            url = remoteSite + inputFile;
             WebClient wc = new WebClient();
             string filename = path + "\\" + inputFile;
             try
             {
-                File.WriteAllBytes(filename, wc.DownloadData(ourls));
+                File.WriteAllBytes(filename, wc.DownloadData(url));
             }
             catch (WebException)
             {
@@ -4022,11 +4022,11 @@ namespace Lottery_C_Sharp
             string[] temp = new string[COMBOS_LIMIT];
             char[] delimiters = { ' ' };
             int i, j, k, l;
-            int[] bob = new int[7];
+            int[] found_nums = new int[7];
             int[] temp2 = new int[7];
             bool found = false, found2 = false, found3 = false, found4 = false, found9 = false;
             bool temp_bool;
-            int bob_index = 1;
+            int check_line = 1;
 
             Dialog1 form1 = new Dialog1();
             bool show = true;
@@ -4164,10 +4164,10 @@ namespace Lottery_C_Sharp
                                                     count2++;
                                                     if (count2 == 1)
                                                     {
-                                                        bob_index = i;
+                                                        check_line = i;
                                                         for (j = 1; j <= 6; j++)
                                                         {
-                                                            bob[j] = best_combos[i, j];
+                                                            found_nums[j] = best_combos[i, j];
                                                         }
                                                     }
                                                 }
@@ -4177,10 +4177,10 @@ namespace Lottery_C_Sharp
                                                     count3++;
                                                     if (count3 == 1)
                                                     {
-                                                        bob_index = i;
+                                                        check_line = i;
                                                         for (j = 1; j <= 6; j++)
                                                         {
-                                                            bob[j] = best_combos[i, j];
+                                                            found_nums[j] = best_combos[i, j];
                                                         }
                                                     }
                                                 }
@@ -4190,10 +4190,10 @@ namespace Lottery_C_Sharp
                                                     count4++;
                                                     if (count4 == 1)
                                                     {
-                                                        bob_index = i;
+                                                        check_line = i;
                                                         for (j = 1; j <= 6; j++)
                                                         {
-                                                            bob[j] = best_combos[i, j];
+                                                            found_nums[j] = best_combos[i, j];
                                                         }
                                                     }
                                                 }
@@ -4203,10 +4203,10 @@ namespace Lottery_C_Sharp
                                                     count5++;
                                                     if (count5 == 1)
                                                     {
-                                                        bob_index = i;
+                                                        check_line = i;
                                                         for (j = 1; j <= 6; j++)
                                                         {
-                                                            bob[j] = best_combos[i, j];
+                                                            found_nums[j] = best_combos[i, j];
                                                         }
                                                     }
                                                 }
@@ -4216,10 +4216,10 @@ namespace Lottery_C_Sharp
                                                     count6++;
                                                     if (count6 == 1)
                                                     {
-                                                        bob_index = i;
+                                                        check_line = i;
                                                         for (j = 1; j <= 6; j++)
                                                         {
-                                                            bob[j] = best_combos[i, j];
+                                                            found_nums[j] = best_combos[i, j];
                                                         }
                                                     }
                                                 }
@@ -4263,37 +4263,37 @@ namespace Lottery_C_Sharp
                                             if (found)
                                             {
                                                 k = 2;
-                                                line = "Numbers " + k + " found:  " + bob[1] + "  " +
-                                                    bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
+                                                line = "Numbers " + k + " found:  " + found_nums[1] + "  " +
+                                                    found_nums[2] + "  " + found_nums[3] + "  " + found_nums[4] + "  " +
+                                                    found_nums[5] + "  " + found_nums[6] + "  line " + check_line;
                                             }
                                             else if (found2)
                                             {
                                                 k = 3;
-                                                line = "Numbers " + k + " found:  " + bob[1] + "  " +
-                                                    bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
+                                                line = "Numbers " + k + " found:  " + found_nums[1] + "  " +
+                                                    found_nums[2] + "  " + found_nums[3] + "  " + found_nums[4] + "  " +
+                                                    found_nums[5] + "  " + found_nums[6] + "  line " + check_line;
                                             }
                                             else if (found3)
                                             {
                                                 k = 4;
-                                                line = "Numbers " + k + " found:  " + bob[1] + "  " +
-                                                    bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
+                                                line = "Numbers " + k + " found:  " + found_nums[1] + "  " +
+                                                    found_nums[2] + "  " + found_nums[3] + "  " + found_nums[4] + "  " +
+                                                    found_nums[5] + "  " + found_nums[6] + "  line " + check_line;
                                             }
                                             else if (found4)
                                             {
                                                 k = 5;
-                                                line = "Numbers " + k + " found:  " + bob[1] + "  " +
-                                                    bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
+                                                line = "Numbers " + k + " found:  " + found_nums[1] + "  " +
+                                                    found_nums[2] + "  " + found_nums[3] + "  " + found_nums[4] + "  " +
+                                                    found_nums[5] + "  " + found_nums[6] + "  line " + check_line;
                                             }
                                             else if (found9)
                                             {
                                                 k = 6;
-                                                line = "Numbers " + k + " found:  " + bob[1] + "  " +
-                                                    bob[2] + "  " + bob[3] + "  " + bob[4] + "  " +
-                                                    bob[5] + "  " + bob[6] + "  line " + bob_index;
+                                                line = "Numbers " + k + " found:  " + found_nums[1] + "  " +
+                                                    found_nums[2] + "  " + found_nums[3] + "  " + found_nums[4] + "  " +
+                                                    found_nums[5] + "  " + found_nums[6] + "  line " + check_line;
                                             }
                                             else
                                             {

@@ -3558,7 +3558,7 @@ ProgressChangedEventArgs e)
 
         public void random_generator_output(int rng_max)
         {
-            long i, sast_num;
+            long i, num;
             string line, temp;
             float percent1, percent2;
             StreamWriter outFile = new StreamWriter(outputFolderGame + "randomnumbers.txt", true);
@@ -3596,8 +3596,8 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                sast_num = i;
-                temp = sast_num.ToString();
+                num = i;
+                temp = num.ToString();
                 line = line + "  " + temp;
             }
             outFile.WriteLine("\r\n" + line);
@@ -3626,8 +3626,8 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                sast_num = (sortnums[i, 1]);
-                temp = sast_num.ToString();
+                num = (sortnums[i, 1]);
+                temp = num.ToString();
                 line = line + "  " + temp;
             }
             outFile.WriteLine("\r\n" + line);
@@ -3656,8 +3656,8 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                sast_num = (sortnums[i, 2]);
-                temp = sast_num.ToString();
+                num = (sortnums[i, 2]);
+                temp = num.ToString();
                 line = line + "  " + temp;
             }
 

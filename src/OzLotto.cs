@@ -2590,8 +2590,8 @@ namespace Lottery_C_Sharp
                 }
                 var incr = 0;
                 var result = new Combos_check_analyze_results[draws + 1];
-                var ruixntasks = new Task[draws];
-                for (var x = 0; x < ruixntasks.Length; x++)
+                var tasks = new Task[draws];
+                for (var x = 0; x < tasks.Length; x++)
                 {
                     ++incr;
                     var test_nums = new int[6];
@@ -2601,9 +2601,9 @@ namespace Lottery_C_Sharp
                     }
                     result[incr] = new Combos_check_analyze_results();
                     var res = result[incr];
-                    ruixntasks[x] = Task.Factory.StartNew((obj) => random_analyze_task(test_nums, ref res), x);
+                    tasks[x] = Task.Factory.StartNew((obj) => random_analyze_task(test_nums, ref res), x);
                 }
-                Task.WaitAll(ruixntasks);
+                Task.WaitAll(tasks);
                 random_analyze_output(ref result);
             }
 

@@ -3622,9 +3622,9 @@ namespace Lottery_C_Sharp
                 result.line1 = result.line1 + matches[5].ToString() + " number of times    average match = ";
             }
 
-            int aaa = (matches[1] + matches[2] * 2 + matches[3] * 3 + matches[4] * 4 + matches[5] * 5);
-            int bbb = (matches[0] + matches[1] + matches[2] + matches[3] + matches[4] + matches[5]);
-            result.avg = ((float)aaa / bbb);
+            int matchtotal = (matches[1] + matches[2] * 2 + matches[3] * 3 + matches[4] * 4 + matches[5] * 5);
+            int matchcount = (matches[0] + matches[1] + matches[2] + matches[3] + matches[4] + matches[5]);
+            result.avg = ((float)matchtotal / matchcount);
             result.line1 = result.line1 + result.avg.ToString("F");
             result.line1 = result.line1 + "  Matches:  ";
 
