@@ -297,7 +297,7 @@ namespace Lottery_C_Sharp
         public void process_ej_date(string[] Temp)
         {
             string Tempnum = new string(Temp[1].ToArray().Where(c => Char.IsDigit(c)).ToArray());
-            if (Convert.ToInt32(Tempnum) < NUMSSORTRANGE)
+            if (Convert.ToInt32(Tempnum) < 10)
             {
                 Tempnum = Tempnum.PadLeft(2, '0');
             }
@@ -333,7 +333,7 @@ namespace Lottery_C_Sharp
         public void process_ms_date1(string[] Temp)
         {
             string Tempnum = new string(Temp[1].ToArray().Where(c => Char.IsDigit(c)).ToArray());
-            if (Convert.ToInt32(Tempnum) < NUMSSORTRANGE)
+            if (Convert.ToInt32(Tempnum) < 10)
             {
                 Tempnum = Tempnum.PadLeft(2, '0');
             }
@@ -370,7 +370,7 @@ namespace Lottery_C_Sharp
         public void process_ms_date2(string[] Temp)
         {
             string Tempnum = Temp[1];
-            if (Convert.ToInt32(Tempnum) < NUMSSORTRANGE)
+            if (Convert.ToInt32(Tempnum) < 10)
             {
                 Tempnum = Tempnum.PadLeft(2, '0');
             }
@@ -618,7 +618,7 @@ namespace Lottery_C_Sharp
         {
             string month = Temp[1];
             string Tempnum = new string(Temp[2].ToArray().Where(c => Char.IsDigit(c)).ToArray());
-            if (Convert.ToInt32(Tempnum) < NUMSSORTRANGE)
+            if (Convert.ToInt32(Tempnum) < 10)
             {
                 Tempnum = Tempnum.PadLeft(2, '0');
             }
@@ -1095,14 +1095,14 @@ namespace Lottery_C_Sharp
                         {
                             ret = true;
                         }
-                        if (nums[i, j] < NUMSSORTRANGE)
+                        if (nums[i, j] < 10)
                         {
                             inputstring = inputstring + " ";
                         }
                         inputstring = inputstring + "  " + nums[i, j].ToString();
                     }
 
-                    if (xball[i] < NUMSSORTRANGE)
+                    if (xball[i] < 10)
                     {
                         inputstring = inputstring + " ";
                     }
@@ -1137,7 +1137,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 inputstring = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     inputstring = inputstring + " ";
                 }
@@ -1152,18 +1152,18 @@ namespace Lottery_C_Sharp
                 inputstring = inputstring + drawdate[i];
                 for (n = 1; n <= 5; ++n)
                 {
-                    if (nums[i, n] < NUMSSORTRANGE)
+                    if (nums[i, n] < 10)
                     {
                         inputstring = inputstring + " ";
                     }
                     inputstring = inputstring + "  " + nums[i, n].ToString();
                 }
-                if (xball[i] < NUMSSORTRANGE)
+                if (xball[i] < 10)
                 {
                     inputstring = inputstring + " ";
                 }
                 inputstring = inputstring + "  " + xball[i].ToString();
-                if (xball2[i] < NUMSSORTRANGE)
+                if (xball2[i] < 10)
                 {
                     inputstring = inputstring + " ";
                 }
@@ -1184,7 +1184,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 inputstring = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     inputstring = inputstring + " ";
                 }
@@ -1199,20 +1199,20 @@ namespace Lottery_C_Sharp
                 inputstring = inputstring + drawdate[i];
                 for (n = 1; n <= 5; ++n)
                 {
-                    if (nums[i, n] < NUMSSORTRANGE)
+                    if (nums[i, n] < 10)
                     {
                         inputstring = inputstring + " ";
                     }
                     inputstring = inputstring + "  " + nums[i, n].ToString();
                 }
                 inputstring = inputstring + " ";
-                if (xball[i] < NUMSSORTRANGE)
+                if (xball[i] < 10)
                 {
                     inputstring = inputstring + " ";
                 }
                 inputstring = inputstring + "  " + xball[i].ToString();
                 inputstring = inputstring + " ";
-                if (xball2[i] < NUMSSORTRANGE)
+                if (xball2[i] < 10)
                 {
                     inputstring = inputstring + " ";
                 }
@@ -1347,19 +1347,19 @@ namespace Lottery_C_Sharp
                                 s = s + "  " + drawdate[draws];
                                 for (n = 1; n <= 5; n++)
                                 {
-                                    if (nums[draws, n] < NUMSSORTRANGE)
+                                    if (nums[draws, n] < 10)
                                     {
                                         s = s + " ";
                                     }
                                     s = s + "  " + nums[draws, n].ToString();
                                 }
 
-                                if (xball[draws] < NUMSSORTRANGE)
+                                if (xball[draws] < 10)
                                 {
                                     s = s + " ";
                                 }
                                 s = s + "   " + xball[draws].ToString();
-                                if (xball2[draws] < NUMSSORTRANGE)
+                                if (xball2[draws] < 10)
                                 {
                                     s = s + " ";
                                 }
@@ -1832,7 +1832,7 @@ namespace Lottery_C_Sharp
             for (k = 1; k <= MATCHES_3_LIMIT; k++)
             {
                 inputstring = k.ToString();
-                if (k < NUMSSORTRANGE)
+                if (k < 10)
                 {
                     inputstring = inputstring + " ";
                 }
@@ -1849,7 +1849,7 @@ namespace Lottery_C_Sharp
                 {
                     for (m = 1; m <= 2; m++)
                     {
-                        if (matches_2[k, m] < NUMSSORTRANGE)
+                        if (matches_2[k, m] < 10)
                         {
                             inputstring = inputstring + " ";
                         }
@@ -1860,7 +1860,7 @@ namespace Lottery_C_Sharp
                     inputstring = inputstring + "   ";
 
                     inputstring = inputstring + matches_2[k, 3].ToString();
-                    if (matches_2[k, 3] < NUMSSORTRANGE)
+                    if (matches_2[k, 3] < 10)
                     {
                         inputstring = inputstring + " ";
                     }
@@ -1878,7 +1878,7 @@ namespace Lottery_C_Sharp
                 { 
                     for (m = 1; m <= 3; m++)
                     {
-                        if (matches_3[k, m] < NUMSSORTRANGE)
+                        if (matches_3[k, m] < 10)
                         {
                             inputstring = inputstring + " ";
                         }
@@ -1888,7 +1888,7 @@ namespace Lottery_C_Sharp
                     inputstring = inputstring + "   ";
 
                     inputstring = inputstring + matches_3[k, 4].ToString();
-                    if (matches_3[k, 4] < NUMSSORTRANGE)
+                    if (matches_3[k, 4] < 10)
                     {
                         inputstring = inputstring + " ";
                     }
@@ -1906,7 +1906,7 @@ namespace Lottery_C_Sharp
                 {
                     for (m = 1; m <= 4; m++)
                     {
-                        if (matches_4[k, m] < NUMSSORTRANGE)
+                        if (matches_4[k, m] < 10)
                         {
                             inputstring = inputstring + " ";
                         }
@@ -1916,7 +1916,7 @@ namespace Lottery_C_Sharp
                     inputstring = inputstring + "   ";
 
                     inputstring = inputstring + matches_4[k, 5].ToString();
-                    if (matches_4[k, 5] < NUMSSORTRANGE)
+                    if (matches_4[k, 5] < 10)
                     {
                         inputstring = inputstring + " ";
                     }
@@ -1934,7 +1934,7 @@ namespace Lottery_C_Sharp
                 {
                     for (m = 1; m <= 5; m++)
                     {
-                        if (matches_5[k, m] < NUMSSORTRANGE)
+                        if (matches_5[k, m] < 10)
                         {
                             inputstring = inputstring + " ";
                         }
@@ -1944,7 +1944,7 @@ namespace Lottery_C_Sharp
                     inputstring = inputstring + "   ";
 
                     inputstring = inputstring + matches_5[k, 6].ToString();
-                    if (matches_5[k, 6] < NUMSSORTRANGE)
+                    if (matches_5[k, 6] < 10)
                     {
                         inputstring = inputstring + " ";
                     }
@@ -1962,7 +1962,7 @@ namespace Lottery_C_Sharp
                 {
                     for (m = 1; m <= 6; m++)
                     {
-                        if (matches_6[k, m] < NUMSSORTRANGE)
+                        if (matches_6[k, m] < 10)
                         {
                             inputstring = inputstring + " ";
                         }
@@ -1972,7 +1972,7 @@ namespace Lottery_C_Sharp
                     inputstring = inputstring + "   ";
 
                     inputstring = inputstring + matches_6[k, 7].ToString();
-                    if (matches_6[k, 7] < NUMSSORTRANGE)
+                    if (matches_6[k, 7] < 10)
                     {
                         inputstring = inputstring + " ";
                     }
@@ -1990,7 +1990,7 @@ namespace Lottery_C_Sharp
                 {
                     for (m = 1; m <= 7; m++)
                     {
-                        if (matches_7[k, m] < NUMSSORTRANGE)
+                        if (matches_7[k, m] < 10)
                         {
                             inputstring = inputstring + " ";
                         }
@@ -2329,7 +2329,7 @@ namespace Lottery_C_Sharp
                 for (i = 1; i <= combos_total; i++)
                 {
                     ss = i.ToString();
-                    if (i < NUMSSORTRANGE)
+                    if (i < 10)
                     {
                         ss = ss + " ";
                     }
@@ -2353,7 +2353,7 @@ namespace Lottery_C_Sharp
 
                     for (n = 1; n <= 5; ++n)
                     {
-                        if (best_combos[i, n] < NUMSSORTRANGE)
+                        if (best_combos[i, n] < 10)
                         {
                             ss = ss + " ";
                         }
@@ -2528,15 +2528,15 @@ namespace Lottery_C_Sharp
             }
 
             //all 5 number combinations of 1-50, written to files of 200,000 sets each
-            for (a = 0; a <= NUMSSORTRANGE + 35; a++)
+            for (a = 0; a <= 45; a++)
             {
-                for (b = 0; b <= NUMSSORTRANGE + 35; b++)
+                for (b = 0; b <= 45; b++)
                 {
-                    for (c = 0; c <= NUMSSORTRANGE + 35; c++)
+                    for (c = 0; c <= 45; c++)
                     {
-                        for (d = 0; d <= NUMSSORTRANGE + 35; d++)
+                        for (d = 0; d <= 45; d++)
                         {
-                            for (ee = 0; ee <= NUMSSORTRANGE + 35; ee++)
+                            for (ee = 0; ee <= 45; ee++)
                             {
                                 n1 = start + a;
                                 n2 = n1 + 1 + b;
@@ -2680,7 +2680,7 @@ namespace Lottery_C_Sharp
             {
                 k = i + combos_total_all;
                 xx = k.ToString();
-                if (k < NUMSSORTRANGE)
+                if (k < 10)
                 {
                     xx = xx + " ";
                 }
@@ -2712,7 +2712,7 @@ namespace Lottery_C_Sharp
 
                 for (n = 1; n <= 5; ++n)
                 {
-                    if (all_combos[i, n] < NUMSSORTRANGE)
+                    if (all_combos[i, n] < 10)
                     {
                         xx = xx + " ";
                     }
@@ -2734,7 +2734,7 @@ namespace Lottery_C_Sharp
             for (k = all_nums_count, s = 1; k <= all_nums_count + combos_total - 1; k++, s++)
             {
                 ss = k.ToString();
-                if (k < NUMSSORTRANGE)
+                if (k < 10)
                 {
                     ss = ss + " ";
                 }
@@ -2766,7 +2766,7 @@ namespace Lottery_C_Sharp
 
                 for (i = 1; i <= 5; ++i)
                 {
-                    if (all_combos[s, i] < NUMSSORTRANGE)
+                    if (all_combos[s, i] < 10)
                     {
                         ss = ss + " ";
                     }
@@ -2825,7 +2825,7 @@ namespace Lottery_C_Sharp
 
                 for (i = 1; i <= 5; ++i)
                 {
-                    if (all_combos_nums[kk, i] < NUMSSORTRANGE)
+                    if (all_combos_nums[kk, i] < 10)
                     {
                         ss = ss + " ";
                     }
@@ -2918,7 +2918,7 @@ namespace Lottery_C_Sharp
             analysisnumsrankavg();
 
             sort(combos_drawstosort);
-            for (n = 1; n <= NUMSSORTRANGE - 5; n++)
+            for (n = 1; n <= 5; n++)
             {
                 existtot[n] = combosrankavg[n];
             }
@@ -3050,7 +3050,7 @@ namespace Lottery_C_Sharp
             }
 
             //find array elements
-            for (n = 1; n <= NUMSSORTRANGE - 5; n++)
+            for (n = 1; n <= 5; n++)
             {
                 numsranktot[n] = 0;
                 total[n] = 0;
@@ -3058,7 +3058,7 @@ namespace Lottery_C_Sharp
             
             for (n = draws; n > draws - RANKROWSTOAVG; n--)
             {
-                for (m = 1; m <= NUMSSORTRANGE - 5; m++)
+                for (m = 1; m <= 5; m++)
                 {
                     numsranktot[m] += numsrank[n, m];
                     if (n > draws - RANKROWSTOAVG + 1)
@@ -3068,7 +3068,7 @@ namespace Lottery_C_Sharp
                 }
             }
 
-            for (n = 1; n <= NUMSSORTRANGE - 5; n++)
+            for (n = 1; n <= 5; n++)
             {
                 existtot[n] = numsranktot[n] - total[n];
                 if (existtot[n] < 5)
@@ -3078,9 +3078,9 @@ namespace Lottery_C_Sharp
             }
 
             j = 1;
-            for (int a = 1; a <= NUMSSORTRANGE - 5; a++)
+            for (int a = 1; a <= 5; a++)
             {
-                for (int b = a + 1; b <= NUMSSORTRANGE - 5; b++)
+                for (int b = a + 1; b <= 5; b++)
                 {
                     if (existtot[a] > existtot[b])
                     {
@@ -3091,11 +3091,11 @@ namespace Lottery_C_Sharp
                 }
             }
 
-            for (n = 1; n <= NUMSSORTRANGE - 5; n++)
+            for (n = 1; n <= 5; n++)
             {
-                if (n < NUMSSORTRANGE - 5 && existtot[n + 1] - existtot[n] < NUMSSORTRANGE - 5)
+                if (n < 5 && existtot[n + 1] - existtot[n] < 5)
                 {
-                    existtot[n + 1] = existtot[n] + NUMSSORTRANGE - 5;
+                    existtot[n + 1] = existtot[n] + 5;
                 }
                 if (existtot[n] > NUMLIMIT - 4)
                 {
@@ -3104,7 +3104,7 @@ namespace Lottery_C_Sharp
             }
    
             int pickrange = 1;
-            for (n = NUMSSORTRANGE - 5; n >= 1; n--)
+            for (n = 5; n >= 1; n--)
             {
                 if (existtot[n] > NUMLIMIT - ((pickrange * 4) - 1))
                 {
@@ -3118,7 +3118,7 @@ namespace Lottery_C_Sharp
 
             string s;
             s = "The predicted ranks =   ";
-            for (n = 1; n <= NUMSSORTRANGE - 5; n++)
+            for (n = 1; n <= 5; n++)
             {
                 existtotold[n] = existtot[n];
                 s = s + n.ToString() + " = " + existtot[n].ToString() + "    ";
@@ -3338,7 +3338,7 @@ namespace Lottery_C_Sharp
 
             //find combinations from the average ranks minus an offset
             sort(combos_drawstosort);
-            for (n = 1; n <= NUMSSORTRANGE - 5; n++)
+            for (n = 1; n <= 5; n++)
             {
                 existtot[n] = Math.Min(Math.Max(combosrankavg[n] - 3, 5), NUMLIMIT - 4);
             }
@@ -3661,7 +3661,7 @@ namespace Lottery_C_Sharp
             if (zero)
             {
                 result.line1 = " Numbers " + 0.ToString() + " found ";
-                if (match_total[0] < NUMSSORTRANGE)
+                if (match_total[0] < 10)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3674,7 +3674,7 @@ namespace Lottery_C_Sharp
             else if (one)
             {
                 result.line1 = " Numbers " + 1.ToString() + " found ";
-                if (match_total[1] < NUMSSORTRANGE)
+                if (match_total[1] < 10)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3687,7 +3687,7 @@ namespace Lottery_C_Sharp
             else if (two)
             {
                 result.line1 = " Numbers " + 2.ToString() + " found ";
-                if (match_total[2] < NUMSSORTRANGE)
+                if (match_total[2] < 10)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3700,7 +3700,7 @@ namespace Lottery_C_Sharp
             else if (three)
             {
                 result.line1 = " Numbers " + 3.ToString() + " found ";
-                if (match_total[3] < NUMSSORTRANGE)
+                if (match_total[3] < 10)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3713,7 +3713,7 @@ namespace Lottery_C_Sharp
             else if (four)
             {
                 result.line1 = " Numbers " + 4.ToString() + " found ";
-                if (match_total[4] < NUMSSORTRANGE)
+                if (match_total[4] < 10)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3726,7 +3726,7 @@ namespace Lottery_C_Sharp
             else if (five)
             {
                 result.line1 = " Numbers " + 5.ToString() + " found ";
-                if (match_total[5] < NUMSSORTRANGE)
+                if (match_total[5] < 10)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3778,7 +3778,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 outputstring = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     outputstring = outputstring + " ";
                 }
@@ -3795,7 +3795,7 @@ namespace Lottery_C_Sharp
                     outputstring = outputstring + " ";
                 }
                 outputstring = outputstring + "    Numbers  " + max_nums[i, 1].ToString() + " found ";
-                if (max_nums[i, 2] < NUMSSORTRANGE)
+                if (max_nums[i, 2] < 10)
                 {
                     outputstring = outputstring + " ";
                 }
@@ -3863,7 +3863,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 inputstring = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     inputstring = inputstring + " ";
                 }
@@ -4009,7 +4009,7 @@ namespace Lottery_C_Sharp
 
             StreamWriter outFile = new StreamWriter(outputFolderGame + "randomnumbers.txt", true);
 
-            if (rng_max == MATCHES_4_LIMIT)
+            if (rng_max == 2000)
             {
                 ss = "Scroll down to the bottom to see the summary of this analysis.\r\n\r\n";
                 outFile.WriteLine(ss);
@@ -4019,7 +4019,7 @@ namespace Lottery_C_Sharp
             ss = "Rank     ";
             for (i = 1; i <= NUMLIMIT; i++)
             {
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     ss = ss + " ";
                 }
@@ -4047,7 +4047,7 @@ namespace Lottery_C_Sharp
             ss = "Numbers  ";
             for (i = 1; i <= NUMLIMIT; i++)
             {
-                if (sortnums[i, 1] < NUMSSORTRANGE)
+                if (sortnums[i, 1] < 10)
                 {
                     ss = ss + " ";
                 }
@@ -4075,7 +4075,7 @@ namespace Lottery_C_Sharp
             ss = "Totals   ";
             for (i = 1; i <= NUMLIMIT; i++)
             {
-                if (sortnums[i, 2] < NUMSSORTRANGE)
+                if (sortnums[i, 2] < 10)
                 {
                     ss = ss + " ";
                 }
@@ -4148,7 +4148,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= RANKROWSTOAVG; i++)
             {
                 inputstring = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     inputstring = inputstring + " ";
                 }
@@ -4158,7 +4158,7 @@ namespace Lottery_C_Sharp
                 }
                 for (m = 1; m <= 5; m++)
                 {
-                    if (Math.Abs(lastrankrowdiff[i, m]) < NUMSSORTRANGE)
+                    if (Math.Abs(lastrankrowdiff[i, m]) < 10)
                     {
                         inputstring = inputstring + " ";
                     }
@@ -4180,7 +4180,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= RANKROWSTOAVG; i++)
             {
                 inputstring = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     inputstring = inputstring + " ";
                 }
@@ -4190,7 +4190,7 @@ namespace Lottery_C_Sharp
                 }
                 for (m = 1; m <= 5; m++)
                 {
-                    if (Math.Abs(lastrankrowdifftot[i, m]) < NUMSSORTRANGE)
+                    if (Math.Abs(lastrankrowdifftot[i, m]) < 10)
                     {
                         inputstring = inputstring + " ";
                     }
@@ -4825,7 +4825,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= combos_total; i++)
             {
                 ss1 = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     ss1 = ss1 + " ";
                 }
@@ -4849,7 +4849,7 @@ namespace Lottery_C_Sharp
 
                 for (n = 1; n <= 5; ++n)
                 {
-                    if (best_combos[i, n] < NUMSSORTRANGE)
+                    if (best_combos[i, n] < 10)
                     {
                         ss1 = ss1 + " ";
                     }
@@ -4982,7 +4982,7 @@ namespace Lottery_C_Sharp
 					
                 for (n = 1; n <= 5; ++n)
                 {
-                    if (best_combos[i, n] < NUMSSORTRANGE)
+                    if (best_combos[i, n] < 10)
                     {
                         ss1 = ss1 + " ";
                     }
@@ -5024,7 +5024,7 @@ namespace Lottery_C_Sharp
 					
                 for (n = 1; n <= 5; ++n)
                 {
-                    if (best_combos[i, n] < NUMSSORTRANGE)
+                    if (best_combos[i, n] < 10)
                     {
                         ss1 = ss1 + " ";
                     }
@@ -5129,13 +5129,13 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= NUMLIMIT; i++)
             {
                 stemp = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     stemp = stemp + " ";
                 }
                 stemp = stemp + "   ";
                 stemp = stemp + this.prob_array[i].num.ToString();
-                if (this.prob_array[i].num < NUMSSORTRANGE)
+                if (this.prob_array[i].num < 10)
                 {
                     stemp = stemp + " ";
                 }
@@ -5652,7 +5652,7 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 ss1 = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     ss1 = ss1 + " ";
                 }
@@ -5667,18 +5667,18 @@ namespace Lottery_C_Sharp
                 ss1 = ss1 + drawdate[i];
                 for (n = 1; n <= 5; n++)
                 {
-                    if (nums[i, n] < NUMSSORTRANGE)
+                    if (nums[i, n] < 10)
                     {
                         ss1 = ss1 + " ";
                     }
                     ss1 = ss1 + "  " + nums[i, n].ToString();
                 }
-                if (xball[i] < NUMSSORTRANGE)
+                if (xball[i] < 10)
                 {
                     ss1 = ss1 + " ";
                 }
                 ss1 = ss1 + "  " + xball[i].ToString();
-                if (xball2[i] < NUMSSORTRANGE)
+                if (xball2[i] < 10)
                 {
                     ss1 = ss1 + " ";
                 }
@@ -5888,7 +5888,7 @@ namespace Lottery_C_Sharp
                     {
                         bestpicksnums20[sortnums[n, 1], 2]++;
                     }
-                    if (n <= NUMSSORTRANGE)
+                    if (n <= 10)
                     {
                         bestpicksnums10[sortnums[n, 1], 2]++;
                     }
@@ -5906,7 +5906,7 @@ namespace Lottery_C_Sharp
                 }
             }
             bestpicks_output(bestpicksnums20, NUMLIMIT, COMBOS_LIMIT, outFile);
-            bestpicks_output(bestpicksnums10, NUMLIMIT, NUMSSORTRANGE, outFile);
+            bestpicks_output(bestpicksnums10, NUMLIMIT, 10, outFile);
             bestpicks_output(bestpicksnums5, NUMLIMIT, 5, outFile);
 
             outFile.Close();
@@ -5920,7 +5920,7 @@ namespace Lottery_C_Sharp
             s = "Rank     ";
             for (k = 1; k <= limit; k++)
             {
-                if (k < NUMSSORTRANGE)
+                if (k < 10)
                 {
                     s = s + " ";
                 }
@@ -5936,7 +5936,7 @@ namespace Lottery_C_Sharp
             s = "Numbers  ";
             for (k = 1; k <= limit; k++)
             {
-                if (array[k, 1] < NUMSSORTRANGE)
+                if (array[k, 1] < 10)
                 {
                     s = s + " ";
                 }
@@ -5952,7 +5952,7 @@ namespace Lottery_C_Sharp
             s = "Totals   ";
             for (k = 1; k <= limit; k++)
             {
-                if (array[k, 2] < NUMSSORTRANGE)
+                if (array[k, 2] < 10)
                 {
                     s = s + " ";
                 }
@@ -5995,7 +5995,7 @@ namespace Lottery_C_Sharp
             string divideBy = "Rank        ";
             for (k = 1; k <= limit; k++)
             {
-                if (k < NUMSSORTRANGE)
+                if (k < 10)
                 {
                     divideBy = divideBy + " ";
                 }
@@ -6011,7 +6011,7 @@ namespace Lottery_C_Sharp
             divideBy = "Numbers     ";
             for (k = 1; k <= limit; k++)
             {
-                if (array[k, 1] < NUMSSORTRANGE)
+                if (array[k, 1] < 10)
                 {
                     divideBy = divideBy + " ";
                 }
@@ -6027,7 +6027,7 @@ namespace Lottery_C_Sharp
             divideBy = "Occurences  ";
             for (k = 1; k <= limit; k++)
             {
-                if (array[k, 2] < NUMSSORTRANGE)
+                if (array[k, 2] < 10)
                 {
                     divideBy = divideBy + " ";
                 }
@@ -6083,7 +6083,7 @@ namespace Lottery_C_Sharp
                     }
                 }
 
-                for (m = 1; m <= NUMSSORTRANGE - 5; m++)
+                for (m = 1; m <= 5; m++)
                 {
                     for (n = 1; n <= NUMLIMIT; n++)
                     {
@@ -6094,10 +6094,10 @@ namespace Lottery_C_Sharp
                     }
                 }
 
-                for (m = 1; m <= NUMSSORTRANGE - 5; m++)
+                for (m = 1; m <= 5; m++)
                 {
                     n = m + 1;
-                    for (; n <= NUMSSORTRANGE - 5; n++)
+                    for (; n <= 5; n++)
                     {
                         if (numsrank[i, m] > numsrank[i, n])
                         {
@@ -6122,9 +6122,9 @@ namespace Lottery_C_Sharp
                 for (i = 2; i <= draws; i++)
                 {
                     outstring2 = drawdate[i];
-                    for (m = 1; m <= NUMSSORTRANGE - 5; m++)
+                    for (m = 1; m <= 5; m++)
                     {
-                        if (numsrank[i, m] < NUMSSORTRANGE)
+                        if (numsrank[i, m] < 10)
                         {
                             outstring2 = outstring2 + " ";
                         }
@@ -6165,7 +6165,7 @@ namespace Lottery_C_Sharp
 
             for (k = 1; k <= i; k++)
             {
-                for (m = 1; m <= NUMSSORTRANGE - 5; m++)
+                for (m = 1; m <= 5; m++)
                 {
                     numsranktot[m] = 0;
                 }
@@ -6176,19 +6176,19 @@ namespace Lottery_C_Sharp
                 }
                 for (j = draws; j >= draws - t + 1; j--)
                 {
-                    for (m = 1; m <= NUMSSORTRANGE - 5; m++)
+                    for (m = 1; m <= 5; m++)
                     {
                         numsranktot[m] += numsrank[j, m];
                     }
                 }
-                for (m = 1; m <= NUMSSORTRANGE - 5; m++)
+                for (m = 1; m <= 5; m++)
                 {
                     numsrankavg[m] = numsranktot[m] / t;
                 }
                 if (k == 8)
                 {
                     c = 1;
-                    for (; c <= NUMSSORTRANGE - 5; c++)
+                    for (; c <= 5; c++)
                     {
                         combosrankavg[c] = numsrankavg[c];
                     }
@@ -6212,9 +6212,9 @@ namespace Lottery_C_Sharp
                 outFile.WriteLine("                     " + "1st          2nd          3rd          4th          5th");
                 outFile.WriteLine("                  " + "Position     Position     Position     Position     Position" + "\r\n");
                 s = "          ";
-                for (m = 1; m <= NUMSSORTRANGE - 5; m++)
+                for (m = 1; m <= 5; m++)
                 {
-                    if (numsrankavg[m] < NUMSSORTRANGE)
+                    if (numsrankavg[m] < 10)
                     {
                         s = s + " ";
                     }
@@ -6329,18 +6329,18 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= NUMLIMIT; i++)
             {
                 s = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     s = s + " ";
                 }
                 s = s + "                ";
-                if (sortnums[i, 1] < NUMSSORTRANGE)
+                if (sortnums[i, 1] < 10)
                 {
                     s = s + " ";
                 }
                 s = s + sortnums[i, 1].ToString();
                 s = s + "      ";
-                if (sortnums[i, 2] < NUMSSORTRANGE)
+                if (sortnums[i, 2] < 10)
                 {
                     s = s + " ";
                 }
@@ -6352,13 +6352,13 @@ namespace Lottery_C_Sharp
                 if (i <= XLIMIT)
                 {
                     s = s + "             ";
-                    if (sortxball[i, 1] < NUMSSORTRANGE)
+                    if (sortxball[i, 1] < 10)
                     {
                         s = s + " ";
                     }
                     s = s + sortxball[i, 1].ToString();
                     s = s + "      ";
-                    if (sortxball[i, 2] < NUMSSORTRANGE)
+                    if (sortxball[i, 2] < 10)
                     {
                         s = s + " ";
                     }

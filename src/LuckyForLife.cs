@@ -401,13 +401,13 @@ namespace Lottery_C_Sharp
                         {
                             stop_check = true;
                         }
-                        if (nums[i, j] < NUMSSORTRANGE)
+                        if (nums[i, j] < 10)
                         {
                             line += " ";
                         }
                         line = line + "  " + nums[i, j].ToString();
                     }
-                    if (xball[i] < NUMSSORTRANGE)
+                    if (xball[i] < 10)
                     {
                         line += " ";
                     }
@@ -453,11 +453,11 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 line = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line += " ";
                 }
@@ -468,13 +468,13 @@ namespace Lottery_C_Sharp
                 line += drawdate[i];
                 for (j = 1; j <= 5; j++)
                 {
-                    if (nums[i, j] < NUMSSORTRANGE)
+                    if (nums[i, j] < 10)
                     {
                         line += " ";
                     }
                     line = line + "  " + nums[i, j].ToString();
                 }
-                if (xball[i] < NUMSSORTRANGE)
+                if (xball[i] < 10)
                 {
                     line += " ";
                 }
@@ -588,11 +588,11 @@ namespace Lottery_C_Sharp
                                     monthC = monthC + yearC;
                                     drawdate[draws] = monthC;
                                     monthC = String.Format("{0:##0}", draws);
-                                    if (draws < NUMSSORTRANGE)
+                                    if (draws < 10)
                                     {
                                         monthC += " ";
                                     }
-                                    if (draws < MATCHES_6_LIMIT)
+                                    if (draws < 100)
                                     {
                                         monthC += " ";
                                     }
@@ -603,14 +603,14 @@ namespace Lottery_C_Sharp
                                     monthC = monthC + "  " + drawdate[draws];
                                     for (j = 1; j <= 5; j++)
                                     {
-                                        if (nums[draws, j] < NUMSSORTRANGE)
+                                        if (nums[draws, j] < 10)
                                         {
                                             monthC += " ";
                                         }
                                         monthC = monthC + "  " + nums[draws, j].ToString();
                                     }
 
-                                    if (xball[draws] < NUMSSORTRANGE)
+                                    if (xball[draws] < 10)
                                     {
                                         monthC += " ";
                                     }
@@ -981,11 +981,11 @@ namespace Lottery_C_Sharp
             for (int i = 1; i <= MATCHES_2_LIMIT; i++)
             {
                 line = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line += " ";
                 }
@@ -999,7 +999,7 @@ namespace Lottery_C_Sharp
                 {
                     for (j = 1; j <= 2; j++)
                     {
-                        if (matches_2[i, j] < NUMSSORTRANGE)
+                        if (matches_2[i, j] < 10)
                         {
                             line += " ";
                         }
@@ -1008,11 +1008,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_2[i, 3].ToString();
-                    if (matches_2[i, 3] < NUMSSORTRANGE)
+                    if (matches_2[i, 3] < 10)
                     {
                         line += " ";
                     }
-                    if (matches_2[i, 3] < MATCHES_6_LIMIT)
+                    if (matches_2[i, 3] < 100)
                     {
                         line += " ";
                     }
@@ -1027,7 +1027,7 @@ namespace Lottery_C_Sharp
                 {
                     for (j = 1; j <= 3; j++)
                     {
-                        if (matches_3[i, j] < NUMSSORTRANGE)
+                        if (matches_3[i, j] < 10)
                         {
                             line += " ";
                         }
@@ -1036,11 +1036,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_3[i, 4].ToString();
-                    if (matches_3[i, 4] < NUMSSORTRANGE)
+                    if (matches_3[i, 4] < 10)
                     {
                         line += " ";
                     }
-                    if (matches_3[i, 4] < MATCHES_6_LIMIT)
+                    if (matches_3[i, 4] < 100)
                     {
                         line += " ";
                     }
@@ -1056,7 +1056,7 @@ namespace Lottery_C_Sharp
                 {
                     for (j = 1; j <= 4; j++)
                     {
-                        if (matches_4[i, j] < NUMSSORTRANGE)
+                        if (matches_4[i, j] < 10)
                         {
                             line += " ";
                         }
@@ -1065,11 +1065,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_4[i, 5].ToString();
-                    if (matches_4[i, 5] < NUMSSORTRANGE)
+                    if (matches_4[i, 5] < 10)
                     {
                         line += " ";
                     }
-                    if (matches_4[i, 5] < MATCHES_6_LIMIT)
+                    if (matches_4[i, 5] < 100)
                     {
                         line += " ";
                     }
@@ -1084,7 +1084,7 @@ namespace Lottery_C_Sharp
                 {
                     for (j = 1; j <= 5; j++)
                     {
-                        if (matches_5[i, j] < NUMSSORTRANGE)
+                        if (matches_5[i, j] < 10)
                         {
                             line += " ";
                         }
@@ -1093,11 +1093,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_5[i, 6].ToString();
-                    if (matches_5[i, 6] < NUMSSORTRANGE)
+                    if (matches_5[i, 6] < 10)
                     {
                         line += " ";
                     }
-                    if (matches_5[i, 6] < MATCHES_6_LIMIT)
+                    if (matches_5[i, 6] < 100)
                     {
                         line += " ";
                     }
@@ -1112,7 +1112,7 @@ namespace Lottery_C_Sharp
                 {
                     for (j = 1; j <= 6; j++)
                     {
-                        if (matches_6[i, j] < NUMSSORTRANGE)
+                        if (matches_6[i, j] < 10)
                         {
                             line += " ";
                         }
@@ -1121,11 +1121,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_6[i, 7].ToString();
-                    if (matches_6[i, 7] < NUMSSORTRANGE)
+                    if (matches_6[i, 7] < 10)
                     {
                         line += " ";
                     }
-                    if (matches_6[i, 7] < MATCHES_6_LIMIT)
+                    if (matches_6[i, 7] < 100)
                     {
                         line += " ";
                     }
@@ -1403,11 +1403,11 @@ namespace Lottery_C_Sharp
                 for (i = 1; i <= combos_total; i++)
                 {
                     line = i.ToString();
-                    if (i < NUMSSORTRANGE)
+                    if (i < 10)
                     {
                         line += " ";
                     }
-                    if (i < MATCHES_6_LIMIT)
+                    if (i < 100)
                     {
                         line += " ";
                     }
@@ -1426,7 +1426,7 @@ namespace Lottery_C_Sharp
                     line += "     ";
                     for (j = 1; j <= 5; j++)
                     {
-                        if (best_combos[i, j] < NUMSSORTRANGE)
+                        if (best_combos[i, j] < 10)
                         {
                             line += " ";
                         }
@@ -1860,11 +1860,11 @@ namespace Lottery_C_Sharp
             {
                 countsins = i + combos_total_all;
                 line = countsins.ToString();
-                if (countsins < NUMSSORTRANGE)
+                if (countsins < 10)
                 {
                     line += " ";
                 }
-                if (countsins < MATCHES_6_LIMIT)
+                if (countsins < 100)
                 {
                     line += " ";
                 }
@@ -1891,7 +1891,7 @@ namespace Lottery_C_Sharp
                 line += "   ";
                 for (j = 1; j <= 5; j++)
                 {
-                    if (all_combos[i, j] < NUMSSORTRANGE)
+                    if (all_combos[i, j] < 10)
                     {
                         line += " ";
                     }
@@ -1912,11 +1912,11 @@ namespace Lottery_C_Sharp
             while (temp_count <= all_nums_count + combos_total - 1)
             {
                 line = temp_count.ToString();
-                if (temp_count < NUMSSORTRANGE)
+                if (temp_count < 10)
                 {
                     line += " ";
                 }
-                if (temp_count < MATCHES_6_LIMIT)
+                if (temp_count < 100)
                 {
                     line += " ";
                 }
@@ -1943,7 +1943,7 @@ namespace Lottery_C_Sharp
                 line += "   ";
                 for (j = 1; j <= 5; j++)
                 {
-                    if (all_combos[count, j] < NUMSSORTRANGE)
+                    if (all_combos[count, j] < 10)
                     {
                         line += " ";
                     }
@@ -1969,11 +1969,11 @@ namespace Lottery_C_Sharp
             {
                 long temp_count2 = temp_count;
                 line = temp_count2.ToString();
-                if (temp_count2 < NUMSSORTRANGE)
+                if (temp_count2 < 10)
                 {
                     line += " ";
                 }
-                if (temp_count2 < MATCHES_6_LIMIT)
+                if (temp_count2 < 100)
                 {
                     line += " ";
                 }
@@ -2000,7 +2000,7 @@ namespace Lottery_C_Sharp
                 line += "   ";
                 for (j = 1; j <= 5; j++)
                 {
-                    if (all_combos_nums[temp_count2, j] < NUMSSORTRANGE)
+                    if (all_combos_nums[temp_count2, j] < 10)
                     {
                         line += " ";
                     }
@@ -2750,11 +2750,11 @@ namespace Lottery_C_Sharp
             if (f0)
             {
                 result.line1 = " Numbers " + 0 + " found ";
-                if (count[0] < NUMSSORTRANGE)
+                if (count[0] < 10)
                 {
                     result.line1 += " ";
                 }
-                if (count[0] < MATCHES_6_LIMIT)
+                if (count[0] < 100)
                 {
                     result.line1 += " ";
                 }
@@ -2763,11 +2763,11 @@ namespace Lottery_C_Sharp
             else if (f1)
             {
                 result.line1 = " Numbers " + 1 + " found ";
-                if (count[1] < NUMSSORTRANGE)
+                if (count[1] < 10)
                 {
                     result.line1 += " ";
                 }
-                if (count[1] < MATCHES_6_LIMIT)
+                if (count[1] < 100)
                 {
                     result.line1 += " ";
                 }
@@ -2776,11 +2776,11 @@ namespace Lottery_C_Sharp
             else if (f2)
             {
                 result.line1 = " Numbers " + 2 + " found ";
-                if (count[2] < NUMSSORTRANGE)
+                if (count[2] < 10)
                 {
                     result.line1 += " ";
                 }
-                if (count[2] < MATCHES_6_LIMIT)
+                if (count[2] < 100)
                 {
                     result.line1 += " ";
                 }
@@ -2789,11 +2789,11 @@ namespace Lottery_C_Sharp
             else if (f3)
             {
                 result.line1 = " Numbers " + 3 + " found ";
-                if (count[3] < NUMSSORTRANGE)
+                if (count[3] < 10)
                 {
                     result.line1 += " ";
                 }
-                if (count[3] < MATCHES_6_LIMIT)
+                if (count[3] < 100)
                 {
                     result.line1 += " ";
                 }
@@ -2802,11 +2802,11 @@ namespace Lottery_C_Sharp
             else if (f4)
             {
                 result.line1 = " Numbers " + 4 + " found ";
-                if (count[4] < NUMSSORTRANGE)
+                if (count[4] < 10)
                 {
                     result.line1 += " ";
                 }
-                if (count[4] < MATCHES_6_LIMIT)
+                if (count[4] < 100)
                 {
                     result.line1 += " ";
                 }
@@ -2815,11 +2815,11 @@ namespace Lottery_C_Sharp
             else if (f5)
             {
                 result.line1 = " Numbers " + 5 + " found ";
-                if (count[5] < NUMSSORTRANGE)
+                if (count[5] < 10)
                 {
                     result.line1 += " ";
                 }
-                if (count[5] < MATCHES_6_LIMIT)
+                if (count[5] < 100)
                 {
                     result.line1 += " ";
                 }
@@ -2858,11 +2858,11 @@ namespace Lottery_C_Sharp
             for (int i = 1; i <= draws; i++)
             {
                 outputLine = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     outputLine += " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     outputLine += " ";
                 }
@@ -2876,11 +2876,11 @@ namespace Lottery_C_Sharp
                 }
 
                 outputLine += "    Numbers  " + max_nums[i, 1].ToString() + " found ";
-                if (max_nums[i, 2] < NUMSSORTRANGE)
+                if (max_nums[i, 2] < 10)
                 {
                     outputLine += " ";
                 }
-                if (max_nums[i, 2] < MATCHES_6_LIMIT)
+                if (max_nums[i, 2] < 100)
                 {
                     outputLine += " ";
                 }
@@ -2927,11 +2927,11 @@ namespace Lottery_C_Sharp
             for (int i = 1; i <= draws; i++)
             {
                 outputLine = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     outputLine += " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     outputLine += " ";
                 }
@@ -3057,7 +3057,7 @@ namespace Lottery_C_Sharp
             string outputLine, temp_string;
             float temp_15a, temp_15b;
             StreamWriter outFile1 = new System.IO.StreamWriter(outputFolderGame + "randomnumbers.txt", true);
-            if (rng_max == MATCHES_4_LIMIT)
+            if (rng_max == 2000)
             {
                 outputLine = "Scroll down to the bottom to see the summary of this analysis.\r\n\r\n";
                 outFile1.WriteLine(outputLine);
@@ -3097,11 +3097,11 @@ namespace Lottery_C_Sharp
             outputLine = "Numbers  ";
             for (temp_i = 1; temp_i <= NUMLIMIT; temp_i++)
             {
-                if (sortnums[temp_i, 1] < NUMSSORTRANGE)
+                if (sortnums[temp_i, 1] < 10)
                 {
                     outputLine = outputLine + " ";
                 }
-                if (sortnums[temp_i, 1] < MATCHES_6_LIMIT)
+                if (sortnums[temp_i, 1] < 100)
                 {
                     outputLine = outputLine + " ";
                 }
@@ -3125,11 +3125,11 @@ namespace Lottery_C_Sharp
             outputLine = "Totals   ";
             for (temp_i = 1; temp_i <= NUMLIMIT; temp_i++)
             {
-                if (sortnums[temp_i, 2] < NUMSSORTRANGE)
+                if (sortnums[temp_i, 2] < 10)
                 {
                     outputLine = outputLine + " ";
                 }
-                if (sortnums[temp_i, 2] < MATCHES_6_LIMIT)
+                if (sortnums[temp_i, 2] < 100)
                 {
                     outputLine = outputLine + " ";
                 }
@@ -3823,11 +3823,11 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= combos_total; i++)
             {
                 TempString1 = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     TempString1 += " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     TempString1 += " ";
                 }
@@ -3846,7 +3846,7 @@ namespace Lottery_C_Sharp
                 TempString1 += "   ";
                 for (j = 1; j <= 5; j++)
                 {
-                    if (best_combos[i, j] < NUMSSORTRANGE)
+                    if (best_combos[i, j] < 10)
                     {
                         TempString1 += " ";
                     }
@@ -4225,11 +4225,11 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 outputLine = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     outputLine += " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     outputLine += " ";
                 }
@@ -4240,13 +4240,13 @@ namespace Lottery_C_Sharp
                 outputLine += drawdate[i];
                 for (k = 1; k <= 5; k++)
                 {
-                    if (nums[i, k] < NUMSSORTRANGE)
+                    if (nums[i, k] < 10)
                     {
                         outputLine += " ";
                     }
                     outputLine = outputLine + "  " + nums[i, k].ToString();
                 }
-                if (xball[i] < NUMSSORTRANGE)
+                if (xball[i] < 10)
                 {
                     outputLine += " ";
                 }
@@ -4528,7 +4528,7 @@ namespace Lottery_C_Sharp
                     {
                         bestpicksnums20[sortnums[temp_i, 1], 2]++;
                     }
-                    if (temp_i <= NUMSSORTRANGE)
+                    if (temp_i <= 10)
                     {
                         bestpicksnums10[sortnums[temp_i, 1], 2]++;
                     }
@@ -4537,16 +4537,16 @@ namespace Lottery_C_Sharp
                         bestpicksnums5[sortnums[temp_i, 1], 2]++;
                     }
                 }
-                analysis_output(sortnums, Convert.ToInt32(NUMLIMIT), outFile1);
+                analysis_output(sortnums, NUMLIMIT, outFile1);
                 if (temp_j == counts2 && !f1 && limitstop == 1)
                 {
                     temp_j--;
                     f1 = true;
                 }
             }
-            bestpicks_output(bestpicksnums20, Convert.ToInt32(NUMLIMIT), Convert.ToInt32(COMBOS_LIMIT), outFile1);
-            bestpicks_output(bestpicksnums10, Convert.ToInt32(NUMLIMIT), Convert.ToInt32(NUMSSORTRANGE), outFile1);
-            bestpicks_output(bestpicksnums5, Convert.ToInt32(NUMLIMIT), 5, outFile1);
+            bestpicks_output(bestpicksnums20, NUMLIMIT, COMBOS_LIMIT, outFile1);
+            bestpicks_output(bestpicksnums10, NUMLIMIT, 10, outFile1);
+            bestpicks_output(bestpicksnums5, NUMLIMIT, 5, outFile1);
             outFile1.Close();
         }
         public void analysis_output(int[,] array, int limit, StreamWriter outFile)
@@ -4557,11 +4557,11 @@ namespace Lottery_C_Sharp
             temp_string_1 = "Rank     ";
             for (long temp_i = 1; temp_i <= limit; temp_i++)
             {
-                if (temp_i < NUMSSORTRANGE)
+                if (temp_i < 10)
                 {
                     temp_string_1 += " ";
                 }
-                if (temp_i < MATCHES_6_LIMIT)
+                if (temp_i < 100)
                 {
                     temp_string_1 += " ";
                 }
@@ -4573,11 +4573,11 @@ namespace Lottery_C_Sharp
             temp_string_1 = "Numbers  ";
             for (long temp_i = 1; temp_i <= limit; temp_i++)
             {
-                if (array[temp_i, 1] < NUMSSORTRANGE)
+                if (array[temp_i, 1] < 10)
                 {
                     temp_string_1 += " ";
                 }
-                if (array[temp_i, 1] < MATCHES_6_LIMIT)
+                if (array[temp_i, 1] < 100)
                 {
                     temp_string_1 += " ";
                 }
@@ -4589,11 +4589,11 @@ namespace Lottery_C_Sharp
             temp_string_1 = "Totals   ";
             for (long temp_i = 1; temp_i <= limit; temp_i++)
             {
-                if (array[temp_i, 2] < NUMSSORTRANGE)
+                if (array[temp_i, 2] < 10)
                 {
                     temp_string_1 += " ";
                 }
-                if (array[temp_i, 2] < MATCHES_6_LIMIT)
+                if (array[temp_i, 2] < 100)
                 {
                     temp_string_1 += " ";
                 }
@@ -4630,11 +4630,11 @@ namespace Lottery_C_Sharp
             temp_string_1 = "Rank        ";
             for (long temp_i = 1; temp_i <= limit; temp_i++)
             {
-                if (temp_i < NUMSSORTRANGE)
+                if (temp_i < 10)
                 {
                     temp_string_1 += " ";
                 }
-                if (temp_i < MATCHES_6_LIMIT)
+                if (temp_i < 100)
                 {
                     temp_string_1 += " ";
                 }
@@ -4646,11 +4646,11 @@ namespace Lottery_C_Sharp
             temp_string_1 = "Numbers     ";
             for (long temp_i = 1; temp_i <= limit; temp_i++)
             {
-                if (array[temp_i, 1] < NUMSSORTRANGE)
+                if (array[temp_i, 1] < 10)
                 {
                     temp_string_1 += " ";
                 }
-                if (array[temp_i, 1] < MATCHES_6_LIMIT)
+                if (array[temp_i, 1] < 100)
                 {
                     temp_string_1 += " ";
                 }
@@ -4662,11 +4662,11 @@ namespace Lottery_C_Sharp
             temp_string_1 = "Occurences  ";
             for (long temp_i = 1; temp_i <= limit; temp_i++)
             {
-                if (array[temp_i, 2] < NUMSSORTRANGE)
+                if (array[temp_i, 2] < 10)
                 {
                     temp_string_1 += " ";
                 }
-                if (array[temp_i, 2] < MATCHES_6_LIMIT)
+                if (array[temp_i, 2] < 100)
                 {
                     temp_string_1 += " ";
                 }
@@ -4798,7 +4798,7 @@ namespace Lottery_C_Sharp
                     outputLine = drawdate[counts];
                     for (temp_i = 1; temp_i <= 5; temp_i++)
                     {
-                        if (numsrank[counts, temp_i] < NUMSSORTRANGE)
+                        if (numsrank[counts, temp_i] < 10)
                         {
                             outputLine = outputLine + " ";
                         }
@@ -4882,7 +4882,7 @@ namespace Lottery_C_Sharp
                 outputLine = "          ";
                 for (j = 1; j <= 5; j++)
                 {
-                    if (numsrankavg[j] < NUMSSORTRANGE)
+                    if (numsrankavg[j] < 10)
                     {
                         outputLine += " ";
                     }
@@ -4964,7 +4964,7 @@ namespace Lottery_C_Sharp
                 outFile1.WriteLine("\r\n" + temp_string_2);
                 for (temp_i = 1; temp_i <= XBALLSORTRANGE; temp_i++)
                 {
-                    if (temp_i <= NUMSSORTRANGE)
+                    if (temp_i <= 10)
                     {
                         bestpicksxball10[sortxball[temp_i, 1], 2]++;
                     }
@@ -4980,7 +4980,7 @@ namespace Lottery_C_Sharp
                     f1 = true;
                 }
             }
-            bestpicks_output(bestpicksxball10, XBALLSORTRANGE, NUMSSORTRANGE, outFile1);
+            bestpicks_output(bestpicksxball10, XBALLSORTRANGE, 10, outFile1);
             bestpicks_output(bestpicksxball5, XBALLSORTRANGE, 5, outFile1);
             outFile1.Close();
         }
@@ -4999,22 +4999,22 @@ namespace Lottery_C_Sharp
             for (temp_i = 1; temp_i <= NUMLIMIT; temp_i++)
             {
                 TempString = temp_i.ToString();
-                if (temp_i < NUMSSORTRANGE)
+                if (temp_i < 10)
                 {
                     TempString = TempString + " ";
                 }
                 TempString += "                ";
-                if (sortnums[temp_i, 1] < NUMSSORTRANGE)
+                if (sortnums[temp_i, 1] < 10)
                 {
                     TempString = TempString + " ";
                 }
                 TempString = TempString + sortnums[temp_i, 1].ToString();
                 TempString += "      ";
-                if (sortnums[temp_i, 2] < NUMSSORTRANGE)
+                if (sortnums[temp_i, 2] < 10)
                 {
                     TempString = TempString + " ";
                 }
-                if (sortnums[temp_i, 2] < MATCHES_6_LIMIT)
+                if (sortnums[temp_i, 2] < 100)
                 {
                     TempString = TempString + " ";
                 }
@@ -5023,17 +5023,17 @@ namespace Lottery_C_Sharp
                 if (temp_i <= XBALLSORTRANGE)
                 {
                     TempString += "             ";
-                    if (sortxball[temp_i, 1] < NUMSSORTRANGE)
+                    if (sortxball[temp_i, 1] < 10)
                     {
                         TempString = TempString + " ";
                     }
                     TempString = TempString + sortxball[temp_i, 1].ToString();
                     TempString += "      ";
-                    if (sortxball[temp_i, 2] < NUMSSORTRANGE)
+                    if (sortxball[temp_i, 2] < 10)
                     {
                         TempString = TempString + " ";
                     }
-                    if (sortxball[temp_i, 2] < MATCHES_6_LIMIT)
+                    if (sortxball[temp_i, 2] < 100)
                     {
                         TempString = TempString + " ";
                     }

@@ -551,7 +551,7 @@ namespace Lottery_C_Sharp
                         {
                             error = true;
                         }
-                        if (nums[i, j] < NUMSSORTRANGE)
+                        if (nums[i, j] < 10)
                         {
                             s += " ";  // extra space for single versus double digit numbers
                         }
@@ -586,11 +586,11 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 line = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (i < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (i < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -601,7 +601,7 @@ namespace Lottery_C_Sharp
                 line += drawdate[i];
                 for (j = 1; j <= 6; j++)
                 {
-                    if (nums[i, j] < NUMSSORTRANGE)  // extra space for single versus double digit balls
+                    if (nums[i, j] < 10)  // extra space for single versus double digit balls
                     {
                         line += " ";
                     }
@@ -753,11 +753,11 @@ namespace Lottery_C_Sharp
                                 drawdate[draws] = strTemp;
                                 // Output for updating file
                                 strTemp = draws.ToString();
-                                if (draws < NUMSSORTRANGE)
+                                if (draws < 10)
                                 {
                                     strTemp += " ";  // extra space for single versus double digit draw numbers
                                 }
-                                if (draws < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                                if (draws < 100)  // extra space for double versus triple digit draw numbers
                                 {
                                     strTemp += " ";
                                 }
@@ -768,7 +768,7 @@ namespace Lottery_C_Sharp
                                 strTemp = strTemp + "  " + drawdate[draws];
                                 for (i = 1; i <= 6; i++)
                                 {
-                                    if (nums[draws, i] < NUMSSORTRANGE)  // extra space for single versus double digit balls
+                                    if (nums[draws, i] < 10)  // extra space for single versus double digit balls
                                     {
                                         strTemp += " ";
                                     }
@@ -1141,11 +1141,11 @@ namespace Lottery_C_Sharp
             {
                 line = x.ToString();
 
-                if (x < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (x < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (x < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (x < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -1159,7 +1159,7 @@ namespace Lottery_C_Sharp
                 {
                     for (i = 1; i <= 2; i++)
                     {
-                        if (matches_2[x, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                        if (matches_2[x, i] < 10)  // extra space for single versus double digit draw numbers
                         {
                             line += " ";
                         }
@@ -1168,11 +1168,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_2[x, 3].ToString();
-                    if (matches_2[x, 3] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (matches_2[x, 3] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
-                    if (matches_2[x, 3] < MATCHES_6_LIMIT)  // extra space for single versus double digit draw numbers
+                    if (matches_2[x, 3] < 100)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -1187,7 +1187,7 @@ namespace Lottery_C_Sharp
                 {
                     for (i = 1; i <= 3; i++)
                     {
-                        if (matches_3[x, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                        if (matches_3[x, i] < 10)  // extra space for single versus double digit draw numbers
                         {
                             line += " ";
                         }
@@ -1196,11 +1196,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_3[x, 4].ToString();
-                    if (matches_3[x, 4] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (matches_3[x, 4] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
-                    if (matches_3[x, 4] < MATCHES_6_LIMIT)  // extra space for single versus double digit draw numbers
+                    if (matches_3[x, 4] < 100)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -1211,7 +1211,7 @@ namespace Lottery_C_Sharp
                 {
                     for (i = 1; i <= 4; i++)
                     {
-                        if (matches_4[x, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                        if (matches_4[x, i] < 10)  // extra space for single versus double digit draw numbers
                         {
                             line += " ";
                         }
@@ -1220,11 +1220,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_4[x, 5].ToString();
-                    if (matches_4[x, 5] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (matches_4[x, 5] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
-                    if (matches_4[x, 5] < MATCHES_6_LIMIT)  // extra space for single versus double digit draw numbers
+                    if (matches_4[x, 5] < 100)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -1235,7 +1235,7 @@ namespace Lottery_C_Sharp
                 {
                     for (i = 1; i <= 5; i++)
                     {
-                        if (matches_5[x, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                        if (matches_5[x, i] < 10)  // extra space for single versus double digit draw numbers
                         {
                             line += " ";
                         }
@@ -1244,11 +1244,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_5[x, 6].ToString();
-                    if (matches_5[x, 6] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (matches_5[x, 6] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
-                    if (matches_5[x, 6] < MATCHES_6_LIMIT)  // extra space for single versus double digit draw numbers
+                    if (matches_5[x, 6] < 100)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -1263,7 +1263,7 @@ namespace Lottery_C_Sharp
                 {
                     for (i = 1; i <= 6; i++)
                     {
-                        if (matches_6[x, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                        if (matches_6[x, i] < 10)  // extra space for single versus double digit draw numbers
                         {
                             line += " ";
                         }
@@ -1272,11 +1272,11 @@ namespace Lottery_C_Sharp
                     }
                     line += "   ";
                     line += matches_6[x, 7].ToString();
-                    if (matches_6[x, 7] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (matches_6[x, 7] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
-                    if (matches_6[x, 7] < MATCHES_6_LIMIT)  // extra space for single versus double digit draw numbers
+                    if (matches_6[x, 7] < 100)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -1621,11 +1621,11 @@ namespace Lottery_C_Sharp
                 for (j = 1; j <= combos_total; j++)
                 {
                     line = j.ToString();
-                    if (j < NUMSSORTRANGE)  // extra space for single versus double digit numbers
+                    if (j < 10)  // extra space for single versus double digit numbers
                     {
                         line += " ";
                     }
-                    if (j < MATCHES_6_LIMIT)  // extra space for double versus triple digit numbers
+                    if (j < 100)  // extra space for double versus triple digit numbers
                     {
                         line += " ";
                     }
@@ -1640,7 +1640,7 @@ namespace Lottery_C_Sharp
                     line += "      ";
                     for (i = 1; i <= 6; i++)
                     {
-                        if (best_combos[j, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                        if (best_combos[j, i] < 10)  // extra space for single versus double digit draw numbers
                         {
                             line += " ";
                         }
@@ -2008,11 +2008,11 @@ namespace Lottery_C_Sharp
             {
                 int j2 = j + combos_total_all;
                 line = j2.ToString();
-                if (j2 < NUMSSORTRANGE)  // extra space for single versus double digit numbers
+                if (j2 < 10)  // extra space for single versus double digit numbers
                 {
                     line += " ";
                 }
-                if (j2 < MATCHES_6_LIMIT)  // extra space for double versus triple digit numbers
+                if (j2 < 100)  // extra space for double versus triple digit numbers
                 {
                     line += " ";
                 }
@@ -2039,7 +2039,7 @@ namespace Lottery_C_Sharp
                 line += "   ";
                 for (i = 1; i <= 5; i++)
                 {
-                    if (all_combos[j, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (all_combos[j, i] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -2063,11 +2063,11 @@ namespace Lottery_C_Sharp
             for ( int j2 = 1; j <= all_nums_count + combos_total - 1; j++, j2++)
             {
                 line = j.ToString();
-                if (j < NUMSSORTRANGE)  // extra space for single versus double digit numbers
+                if (j < 10)  // extra space for single versus double digit numbers
                 {
                     line += " ";
                 }
-                if (j < MATCHES_6_LIMIT)  // extra space for double versus triple digit numbers
+                if (j < 100)  // extra space for double versus triple digit numbers
                 {
                     line += " ";
                 }
@@ -2094,7 +2094,7 @@ namespace Lottery_C_Sharp
                 line += "   ";
                 for (i = 1; i <= 6; i++)
                 {
-                    if (all_combos[j2, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (all_combos[j2, i] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -2164,7 +2164,7 @@ namespace Lottery_C_Sharp
                 line += "   ";
                 for (i = 1; i <= 6; i++)
                 {
-                    if (all_combos_nums[j, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (all_combos_nums[j, i] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -3126,11 +3126,11 @@ namespace Lottery_C_Sharp
             if (found_0)
             {
                 result.line1 = (" Numbers " + 0) + " found ";
-                if (total_array[0] < NUMSSORTRANGE)
+                if (total_array[0] < 10)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
-                if (total_array[0] < MATCHES_6_LIMIT)
+                if (total_array[0] < 100)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
@@ -3139,11 +3139,11 @@ namespace Lottery_C_Sharp
             else if (found_1)
             {
                 result.line1 = (" Numbers " + 1) + " found ";
-                if (total_array[1] < NUMSSORTRANGE)
+                if (total_array[1] < 10)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
-                if (total_array[1] < MATCHES_6_LIMIT)
+                if (total_array[1] < 100)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
@@ -3152,11 +3152,11 @@ namespace Lottery_C_Sharp
             else if (found_2)
             {
                 result.line1 = (" Numbers " + 2) + " found ";
-                if (total_array[2] < NUMSSORTRANGE)
+                if (total_array[2] < 10)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
-                if (total_array[2] < MATCHES_6_LIMIT)
+                if (total_array[2] < 100)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
@@ -3165,11 +3165,11 @@ namespace Lottery_C_Sharp
             else if (found_3)
             {
                 result.line1 = (" Numbers " + 3) + " found ";
-                if (total_array[3] < NUMSSORTRANGE)
+                if (total_array[3] < 10)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
-                if (total_array[3] < MATCHES_6_LIMIT)
+                if (total_array[3] < 100)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
@@ -3178,11 +3178,11 @@ namespace Lottery_C_Sharp
             else if (found_4)
             {
                 result.line1 = (" Numbers " + 4) + " found ";
-                if (total_array[4] < NUMSSORTRANGE)
+                if (total_array[4] < 10)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
-                if (total_array[4] < MATCHES_6_LIMIT)
+                if (total_array[4] < 100)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
@@ -3191,11 +3191,11 @@ namespace Lottery_C_Sharp
             else if (found_5)
             {
                 result.line1 = (" Numbers " + 5) + " found ";
-                if (total_array[5] < NUMSSORTRANGE)
+                if (total_array[5] < 10)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
-                if (total_array[5] < MATCHES_6_LIMIT)
+                if (total_array[5] < 100)
                 {
                     result.line1 += " ";  // extra space for single versus double digit draw numbers
                 }
@@ -3243,11 +3243,11 @@ namespace Lottery_C_Sharp
             for (int d = 1; d <= draws; d++)
             {
                 line = d.ToString();
-                if (d < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (d < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (d < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (d < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -3260,11 +3260,11 @@ namespace Lottery_C_Sharp
                     line += " ";
                 }
                 line = line + "    Numbers  " + max_nums[d, 1] + " found ";
-                if (max_nums[d, 2] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (max_nums[d, 2] < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (max_nums[d, 2] < MATCHES_6_LIMIT)  // extra space for single versus double digit draw numbers
+                if (max_nums[d, 2] < 100)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
@@ -3323,11 +3323,11 @@ namespace Lottery_C_Sharp
             for (int d = 1; d <= draws; d++)
             {
                 line = d.ToString();
-                if (d < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (d < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (d < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (d < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -3511,11 +3511,11 @@ namespace Lottery_C_Sharp
             line = "Numbers  ";
             for (i = 1; i <= 60; i++)
             {
-                if (sortnums[i, 1] < NUMSSORTRANGE)
+                if (sortnums[i, 1] < 10)
                 {
                     line += " ";
                 }
-                if (sortnums[i, 1] < MATCHES_6_LIMIT)
+                if (sortnums[i, 1] < 100)
                 {
                     line += " ";
                 }
@@ -3540,11 +3540,11 @@ namespace Lottery_C_Sharp
             line = "Totals   ";
             for (i = 1; i <= 60; i++)
             {
-                if (sortnums[i, 2] < NUMSSORTRANGE)
+                if (sortnums[i, 2] < 10)
                 {
                     line += " ";
                 }
-                if (sortnums[i, 2] < MATCHES_6_LIMIT)
+                if (sortnums[i, 2] < 100)
                 {
                     line += " ";
                 }
@@ -3566,7 +3566,7 @@ namespace Lottery_C_Sharp
             }
             outfile.WriteLine("\r\n" + line + "\r\n");
             outfile.WriteLine("\r\n\r\n");
-            long half = NUMSSORTRANGE * 6 / 2;
+            long half = NUMLIMIT / 2;
             float test = (rng_max * 6 / 2);
             float percent5 = ((test - rng_less_than_half) / test) * 100;
             float percent6 = ((test - rng_greater_than_half) / test) * 100;
@@ -3597,7 +3597,7 @@ namespace Lottery_C_Sharp
             outfile.WriteLine("- The actual percent difference of the highest total from the average = "
                     + percent2);
             outfile.WriteLine("\r\n\r\n");
-            if (rng_max == 1000000)
+            if (rng_max == RNG_LIMIT)
             {
                 outfile.WriteLine("Summary\r\n");
                 outfile.WriteLine("As you can see from the above results, the percent difference of the lowest and highest");
@@ -3617,21 +3617,21 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= RANKROWSTOAVG; i++)
             {
                 line = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (i < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (i < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
                 for (j = 1; j <= 5; j++)
                 {
-                    if (Math.Abs(lastrankrowdiff[i, j]) < NUMSSORTRANGE)
+                    if (Math.Abs(lastrankrowdiff[i, j]) < 10)
                     {
                         line += " ";
                     }
-                    if (Math.Abs(lastrankrowdiff[i, j]) < MATCHES_6_LIMIT)
+                    if (Math.Abs(lastrankrowdiff[i, j]) < 100)
                     {
                         line += " ";
                     }
@@ -3649,21 +3649,21 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= RANKROWSTOAVG; i++)
             {
                 line = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (i < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (i < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
                 for (j = 1; j <= 5; j++)
                 {
-                    if (Math.Abs(lastrankrowdifftot[i, j]) < NUMSSORTRANGE)
+                    if (Math.Abs(lastrankrowdifftot[i, j]) < 10)
                     {
                         line += " ";
                     }
-                    if (Math.Abs(lastrankrowdifftot[i, j]) < MATCHES_6_LIMIT)
+                    if (Math.Abs(lastrankrowdifftot[i, j]) < 100)
                     {
                         line += " ";
                     }
@@ -4381,11 +4381,11 @@ namespace Lottery_C_Sharp
             for (j = 1; j <= combos_total; j++)
             {
                 line = j.ToString();
-                if (j < NUMSSORTRANGE)  // extra space for single versus double digit numbers
+                if (j < 10)  // extra space for single versus double digit numbers
                 {
                     line += " ";
                 }
-                if (j < MATCHES_6_LIMIT)  // extra space for double versus triple digit numbers
+                if (j < 100)  // extra space for double versus triple digit numbers
                 {
                     line += " ";
                 }
@@ -4404,7 +4404,7 @@ namespace Lottery_C_Sharp
                 line += "   ";
                 for (i = 1; i <= 6; i++)
                 {
-                    if (best_combos[j, i] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (best_combos[j, i] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -4474,11 +4474,11 @@ namespace Lottery_C_Sharp
             {
                 int i2 = i + combos_total_all;
                 line = i2.ToString();
-                if (i2 < NUMSSORTRANGE)  // extra space for single versus double digit numbers
+                if (i2 < 10)  // extra space for single versus double digit numbers
                 {
                     line += " ";
                 }
-                if (i2 < MATCHES_6_LIMIT)  // extra space for double versus triple digit numbers
+                if (i2 < 100)  // extra space for double versus triple digit numbers
                 {
                     line += " ";
                 }
@@ -4493,7 +4493,7 @@ namespace Lottery_C_Sharp
                 line += "  ";
                 for (j = 1; j <= 5; j++)
                 {
-                    if (best_combos[i, j] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (best_combos[i, j] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -4514,11 +4514,11 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= combos_total; i++)
             {
                 line = i.ToString();
-                if (i < NUMSSORTRANGE)  // extra space for single versus double digit numbers
+                if (i < 10)  // extra space for single versus double digit numbers
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)  // extra space for double versus triple digit numbers
+                if (i < 100)  // extra space for double versus triple digit numbers
                 {
                     line += " ";
                 }
@@ -4533,7 +4533,7 @@ namespace Lottery_C_Sharp
                 line += "  ";
                 for (j = 1; j <= 5; j++)
                 {
-                    if (best_combos[i, j] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (best_combos[i, j] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -4642,13 +4642,13 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= 60; i++)
             {
                 line = i.ToString();
-                if (i < NUMSSORTRANGE)
+                if (i < 10)
                 {
                     line += " ";
                 }
                 line += "   ";
                 line += prob_array[i].num;
-                if (prob_array[i].num < NUMSSORTRANGE)
+                if (prob_array[i].num < 10)
                 {
                     line += " ";
                 }
@@ -5039,11 +5039,11 @@ namespace Lottery_C_Sharp
             for (i = 1; i <= draws; i++)
             {
                 line = i.ToString() + "  ";
-                if (i < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (i < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (i < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -5055,7 +5055,7 @@ namespace Lottery_C_Sharp
                 line += drawdate[i];
                 for (j = 1; j <= 6; j++)
                 {
-                    if (nums[i, j] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (nums[i, j] < 10)  // extra space for single versus double digit draw numbers
                     {
                         line += " ";
                     }
@@ -5245,7 +5245,7 @@ namespace Lottery_C_Sharp
                     {
                         bestpicksnums20[sortnums[n1, 1], 2]++;
                     }
-                    if (n1 <= NUMSSORTRANGE)
+                    if (n1 <= 10)
                     {
                         bestpicksnums10[sortnums[n1, 1], 2]++;
                     }
@@ -5263,7 +5263,7 @@ namespace Lottery_C_Sharp
             }
 
             bestpicks_output(bestpicksnums20, 60, COMBOS_LIMIT, analysisnumtestfile);
-            bestpicks_output(bestpicksnums10, 60, NUMSSORTRANGE, analysisnumtestfile);
+            bestpicks_output(bestpicksnums10, 60, 10, analysisnumtestfile);
             bestpicks_output(bestpicksnums5, 60, 5, analysisnumtestfile);
             analysisnumtestfile.Close();
         }
@@ -5275,11 +5275,11 @@ namespace Lottery_C_Sharp
             string line = "Rank     ";
             for (i = 1; i <= limit; i++)
             {
-                if (i < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (i < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (i < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -5292,11 +5292,11 @@ namespace Lottery_C_Sharp
             line = "Numbers  ";
             for (i = 1; i <= limit; i++)
             {
-                if (array[i, 1] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (array[i, 1] < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (array[i, 1] < MATCHES_6_LIMIT)  // extra space for single versus double digit draw numbers
+                if (array[i, 1] < 100)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
@@ -5309,11 +5309,11 @@ namespace Lottery_C_Sharp
             line = "Totals   ";
             for (i = 1; i <= limit; i++)
             {
-                if (array[i, 2] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (array[i, 2] < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (array[i, 2] < MATCHES_6_LIMIT)  // extra space for single versus double digit draw numbers
+                if (array[i, 2] < 100)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
@@ -5353,11 +5353,11 @@ namespace Lottery_C_Sharp
             line = "Rank        ";
             for (i = 1; i <= limit; i++)
             {
-                if (i < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (i < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (i < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (i < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -5370,11 +5370,11 @@ namespace Lottery_C_Sharp
             line = "Numbers     ";
             for (i = 1; i <= limit; i++)
             {
-                if (array[i, 1] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (array[i, 1] < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (array[i, 1] < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (array[i, 1] < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -5387,11 +5387,11 @@ namespace Lottery_C_Sharp
             line = "Occurences  ";
             for (i = 1; i <= limit; i++)
             {
-                if (array[i, 2] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                if (array[i, 2] < 10)  // extra space for single versus double digit draw numbers
                 {
                     line += " ";
                 }
-                if (array[i, 2] < MATCHES_6_LIMIT)  // extra space for double versus triple digit draw numbers
+                if (array[i, 2] < 100)  // extra space for double versus triple digit draw numbers
                 {
                     line += " ";
                 }
@@ -5486,7 +5486,7 @@ namespace Lottery_C_Sharp
                     printline = drawdate[z];
                     for (i = 1; i <= 6; i++)
                     {
-                        if (numsrank[z, i] < NUMSSORTRANGE)  // extra space for single versus double digit numbers
+                        if (numsrank[z, i] < 10)  // extra space for single versus double digit numbers
                         {
                             printline += " ";
                         }
@@ -5576,7 +5576,7 @@ namespace Lottery_C_Sharp
                 s = "          ";
                 for (int z = 1; z <= 6; z++)
                 {
-                    if (numsrankavg[z] < NUMSSORTRANGE)  // extra space for single versus double digit draw numbers
+                    if (numsrankavg[z] < 10)  // extra space for single versus double digit draw numbers
                     {
                         s += " ";
                     }
@@ -5610,13 +5610,13 @@ namespace Lottery_C_Sharp
                 for (i = 1; i <= 60; i++)
                 {
                     temp = i.ToString();
-                    if (i < NUMSSORTRANGE) temp += " ";
+                    if (i < 10) temp += " ";
                     temp += "                ";
-                    if (sortnums[i, 1] < NUMSSORTRANGE) temp += " ";
+                    if (sortnums[i, 1] < 10) temp += " ";
                     temp += sortnums[i, 1].ToString();
                     temp += "      ";
-                    if (sortnums[i, 2] < NUMSSORTRANGE) temp += " ";
-                    if (sortnums[i, 2] < MATCHES_6_LIMIT) temp += " ";
+                    if (sortnums[i, 2] < 10) temp += " ";
+                    if (sortnums[i, 2] < 100) temp += " ";
                         temp += sortnums[i, 2].ToString();
                     sort1.WriteLine(temp);
                 }

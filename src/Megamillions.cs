@@ -545,7 +545,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -710,7 +710,7 @@ ProgressChangedEventArgs e)
                                 {
                                     date = date + " ";
                                 }
-                                if (draws < MATCHES_6_LIMIT)
+                                if (draws < 100)
                                 {
                                     date = date + " ";
                                 }
@@ -1116,7 +1116,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -1150,7 +1150,7 @@ ProgressChangedEventArgs e)
                         line = line + " ";
                     }
 
-                    if (matches_2[i, 2 + 1] < MATCHES_6_LIMIT)
+                    if (matches_2[i, 2 + 1] < 100)
                     {
                         line = line + " ";
                     }
@@ -1183,7 +1183,7 @@ ProgressChangedEventArgs e)
                         line = line + " ";
                     }
 
-                    if (matches_3[i, 3 + 1] < MATCHES_6_LIMIT)
+                    if (matches_3[i, 3 + 1] < 100)
                     {
                         line = line + " ";
                     }
@@ -1213,7 +1213,7 @@ ProgressChangedEventArgs e)
                         line = line + " ";
                     }
 
-                    if (matches_4[i, 4 + 1] < MATCHES_6_LIMIT)
+                    if (matches_4[i, 4 + 1] < 100)
                     {
                         line = line + " ";
                     }
@@ -1242,7 +1242,7 @@ ProgressChangedEventArgs e)
                         line = line + " ";
                     }
 
-                    if (matches_5[i, 5 + 1] < MATCHES_6_LIMIT)
+                    if (matches_5[i, 5 + 1] < 100)
                     {
                         line = line + " ";
                     }
@@ -1275,7 +1275,7 @@ ProgressChangedEventArgs e)
                         line = line + " ";
                     }
 
-                    if (matches_6[i, 5 + 2] < MATCHES_6_LIMIT)
+                    if (matches_6[i, 5 + 2] < 100)
                     {
                         line = line + " ";
                     }
@@ -1594,7 +1594,7 @@ ProgressChangedEventArgs e)
                     {
                         line = line + " ";
                     }
-                    if (i < MATCHES_6_LIMIT)
+                    if (i < 100)
                     {
                         line = line + " ";
                     }
@@ -2088,7 +2088,7 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                if (rank < MATCHES_6_LIMIT)
+                if (rank < 100)
                 {
                     line = line + " ";
                 }
@@ -2145,7 +2145,7 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -2206,7 +2206,7 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -3181,7 +3181,7 @@ ProgressChangedEventArgs e)
                     result.line1 = result.line1 + " ";
                 }
 
-                if (p[0] < MATCHES_6_LIMIT)
+                if (p[0] < 100)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3195,7 +3195,7 @@ ProgressChangedEventArgs e)
                     result.line1 = result.line1 + " ";
                 }
 
-                if (p[1] < MATCHES_6_LIMIT)
+                if (p[1] < 100)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3210,7 +3210,7 @@ ProgressChangedEventArgs e)
                     result.line1 = result.line1 + " ";
                 }
 
-                if (p[2] < MATCHES_6_LIMIT)
+                if (p[2] < 100)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3225,7 +3225,7 @@ ProgressChangedEventArgs e)
                     result.line1 = result.line1 + " ";
                 }
 
-                if (p[3] < MATCHES_6_LIMIT)
+                if (p[3] < 100)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3240,7 +3240,7 @@ ProgressChangedEventArgs e)
                     result.line1 = result.line1 + " ";
                 }
 
-                if (p[4] < MATCHES_6_LIMIT)
+                if (p[4] < 100)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3255,7 +3255,7 @@ ProgressChangedEventArgs e)
                     result.line1 = result.line1 + " ";
                 }
 
-                if (p[5] < MATCHES_6_LIMIT)
+                if (p[5] < 100)
                 {
                     result.line1 = result.line1 + " ";
                 }
@@ -3310,7 +3310,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -3330,7 +3330,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (max_nums[i, 2] < MATCHES_6_LIMIT)
+                if (max_nums[i, 2] < 100)
                 {
                     line = line + " ";
                 }
@@ -3407,7 +3407,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -3562,7 +3562,7 @@ ProgressChangedEventArgs e)
             string line, temp;
             float percent1, percent2;
             StreamWriter outFile = new StreamWriter(outputFolderGame + "randomnumbers.txt", true);
-            if (rng_max == MATCHES_4_LIMIT)
+            if (rng_max == 2000)
             {
                 line = "Scroll down to the bottom to see the summary of this analysis.\r\n\r\n";
                 outFile.WriteLine(line);
@@ -3611,7 +3611,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if ((sortnums[i, 1]) < MATCHES_6_LIMIT)
+                if ((sortnums[i, 1]) < 100)
                 {
                     line = line + " ";
                 }
@@ -3642,7 +3642,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if ((sortnums[i, 2]) < MATCHES_6_LIMIT)
+                if ((sortnums[i, 2]) < 100)
                 {
                     line = line + " ";
                 }
@@ -4403,7 +4403,7 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -4830,7 +4830,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -5199,7 +5199,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -5218,7 +5218,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (array[i, 1] < MATCHES_6_LIMIT)
+                if (array[i, 1] < 100)
                 {
                     line = line + " ";
                 }
@@ -5238,7 +5238,7 @@ ProgressChangedEventArgs e)
                     line = line + " ";
                 }
 
-                if (array[i, 2] < MATCHES_6_LIMIT)
+                if (array[i, 2] < 100)
                 {
                     line = line + " ";
                 }
@@ -5284,7 +5284,7 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                if (i < MATCHES_6_LIMIT)
+                if (i < 100)
                 {
                     line = line + " ";
                 }
@@ -5303,7 +5303,7 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                if (array[i, 1] < MATCHES_6_LIMIT)
+                if (array[i, 1] < 100)
                 {
                     line = line + " ";
                 }
@@ -5323,7 +5323,7 @@ ProgressChangedEventArgs e)
                 {
                     line = line + " ";
                 }
-                if (array[i, 2] < MATCHES_6_LIMIT)
+                if (array[i, 2] < 100)
                 {
                     line = line + " ";
                 }

@@ -3181,7 +3181,7 @@ namespace Lottery_C_Sharp
             var OutFile = new StreamWriter(outputFolderGame + "randomnumbers.txt", true);
 
 
-            if (rng_max == MATCHES_2_LIMIT)
+            if (rng_max == 2000)
             {
                 line = "Scroll down to the bottom to see the summary of this analysis.\r\n\r\n";
                 OutFile.WriteLine(line);

@@ -1849,7 +1849,7 @@ namespace Lottery_C_Sharp
                                 int d = e + 1 + y;
                                 if (k <= BEST_COMBOS_LIMIT)
                                 {
-                                    if (h <= NUMSSORTRANGE + 2 && g <= NUMSSORTRANGE + 3 && f <= NUMSSORTRANGE + 4 && e <= NUMSSORTRANGE + 5 && d <= COMBOS_LIMIT)
+                                    if (h <= 16 && g <= 17 && f <= 18 && e <= 19 && d <= COMBOS_LIMIT)
                                     {
                                         k++;
                                         combos_total++;
@@ -3879,7 +3879,7 @@ namespace Lottery_C_Sharp
             string res;
             float percent;
             StreamWriter outFile = new StreamWriter(outputFolderGame + "randomnumbers.txt", true);
-            if (rng_max == MATCHES_4_LIMIT)
+            if (rng_max == 2000)
             {
                 res = "Scroll down to the bottom to see the summary of this analysis.\r\n\r\n";
                 outFile.WriteLine(res);
