@@ -23,7 +23,7 @@ namespace Lottery_C_Sharp
 			public double prob;
 		}
 
-		private prob_struct[] prob_array = new prob_struct[51];
+		private prob_struct[] prob_array = new prob_struct[NUMLIMIT + 1];
 
 		public const double VERSION = 1.0;
 
@@ -546,7 +546,7 @@ namespace Lottery_C_Sharp
 						string s2 = drawdate[i];
 						for (int k = 1; k <= 5; k++)
 						{
-							if (nums[i, k] < 1 || nums[i, k] > 50)
+							if (nums[i, k] < 1 || nums[i, k] > NUMLIMIT)
 							{
 								el = true;
 							}
@@ -2747,12 +2747,12 @@ namespace Lottery_C_Sharp
 				combos_total++;
 				for (j = 1; j <= 5; j++)
 				{
-					best_combos[combos_total, j] = r.Next(1, 51);
+					best_combos[combos_total, j] = r.Next(1, NUMLIMIT + 1);
 					for (k = j - 1; k >= 1; k--)
 					{
 						while (best_combos[combos_total, j] == best_combos[combos_total, k])
 						{
-							best_combos[combos_total, j] = r.Next(1, 51);
+							best_combos[combos_total, j] = r.Next(1, NUMLIMIT + 1);
 							k = j - 1;
 						}
 					}
@@ -3042,12 +3042,12 @@ namespace Lottery_C_Sharp
 				combos_total++;
 				for (j = 1; j <= 5; j++)
 				{
-					best_combos[combos_total, j] = r.Next(1, 51);
+					best_combos[combos_total, j] = r.Next(1, NUMLIMIT + 1);
 					for (k = j - 1; k >= 1; k--)
 					{
 						while (best_combos[combos_total, j] == best_combos[combos_total, k])
 						{
-							best_combos[combos_total, j] = r.Next(1, 51);
+							best_combos[combos_total, j] = r.Next(1, NUMLIMIT + 1);
 							k = j - 1;
 						}
 					}
@@ -3437,7 +3437,7 @@ namespace Lottery_C_Sharp
 			rng_top_half_GT = 0;
 			long count = 0;
 			rng_count = rng_max * 5;
-			rng_avg = rng_count / 50;
+			rng_avg = rng_count / NUMLIMIT;
 
 
 			Random r = new Random();
@@ -3445,12 +3445,12 @@ namespace Lottery_C_Sharp
 			{
 				for (int i = 1; i <= 5; i++)
 				{
-					nums_rng[j, i] = r.Next(1, 51);
+					nums_rng[j, i] = r.Next(1, NUMLIMIT + 1);
 					for (int k = i - 1; k >= 1; k--)
 					{
 						while (nums_rng[j, i] == nums_rng[j, k])
 						{
-							nums_rng[j, i] = r.Next(1, 51);
+							nums_rng[j, i] = r.Next(1, NUMLIMIT + 1);
 							k = i - 1;
 
 						}
@@ -3489,7 +3489,7 @@ namespace Lottery_C_Sharp
 		public void random_generator_sort(int rng_max)
 		{
 			long i;
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				numstotal[i] = 0;
 			}
@@ -3501,15 +3501,15 @@ namespace Lottery_C_Sharp
 					numstotal[nums_rng[i, j]]++;
 				}
 			}
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				sortnums[i, 1] = (int)i;
 				sortnums[i, 2] = numstotal[i];
 			}
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				long j;
-				for (j = i + 1; j <= 50; j++)
+				for (j = i + 1; j <= NUMLIMIT; j++)
 				{
 					long l = 2;
 					if (sortnums[i, l] > sortnums[j, l])
@@ -3542,7 +3542,7 @@ namespace Lottery_C_Sharp
 			output = "This is the result of generating " + rng_max.ToString() + " sets of random numbers in the range of 1 through 50, for the 5 pick numbers.\r\n\r\n";
 			sw.WriteLine(output);
 			output = "Rank     ";
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 
 				if (i < 10)
@@ -3571,7 +3571,7 @@ namespace Lottery_C_Sharp
 			}
 			sw.WriteLine("\r\n" + output);
 			output = "Numbers  ";
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 
 
@@ -3601,7 +3601,7 @@ namespace Lottery_C_Sharp
 			}
 			sw.WriteLine("\r\n" + output);
 			output = "Totals   ";
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 
 				if (sortnums[i, 2] < 10)
@@ -3649,7 +3649,7 @@ namespace Lottery_C_Sharp
 			sw.WriteLine("Total = " + rng_count.ToString() + " numbers generated\r\n");
 			sw.WriteLine("The average of the totals should be = " + rng_avg.ToString() + "\r\n");
 			diff1 = ((float)rng_avg - (float)sortnums[1, 2]) / (float)rng_avg * 100.0f;
-			diff2 = ((float)sortnums[50, 2] - (float)rng_avg) / (float)rng_avg * 100.0f;
+			diff2 = ((float)sortnums[NUMLIMIT, 2] - (float)rng_avg) / (float)rng_avg * 100.0f;
 			sw.WriteLine("- The actual percent difference of the lowest total from the average = " + diff1.ToString() + "\r\n");
 			sw.WriteLine("- The actual percent difference of the highest total from the average = " + diff2.ToString());
 			sw.WriteLine("\r\n\r\n");
@@ -4560,14 +4560,14 @@ namespace Lottery_C_Sharp
 
 			double probnum = draws + 1;
 
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				outtot[i, 1] = sortnums[i, 1];
 				outtot[i, 2] = sortnums[i, 2];
 			}
 
 
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				prob_array[i].num = outtot[i, 1];
 				d3 = probnum;
@@ -4623,9 +4623,9 @@ namespace Lottery_C_Sharp
 
 			}
 
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
-				for (j = i + 1; j <= 50; j++)
+				for (j = i + 1; j <= NUMLIMIT; j++)
 				{
 					if (prob_array[i].prob < prob_array[j].prob)
 					{
@@ -4648,7 +4648,7 @@ namespace Lottery_C_Sharp
 			StreamWriter sw = new StreamWriter(appPath + "\\powerballprobability.txt");
 			output = "Probabilities" + "\r\n\r\n";
 			sw.WriteLine(output);
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				output = i.ToString();
 				if (i < 10)
@@ -5262,7 +5262,7 @@ namespace Lottery_C_Sharp
 		public void sort(int sortdraws)
 		{
 			int i, j, k, l, t;
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				numstotal[i] = 0;
 			}
@@ -5290,7 +5290,7 @@ namespace Lottery_C_Sharp
 				sortxball[i, 1] = i;
 				sortxball[i, 2] = xballtotal[i];
 			}
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				sortnums[i, 1] = i;
 				sortnums[i, 2] = numstotal[i];
@@ -5315,9 +5315,9 @@ namespace Lottery_C_Sharp
 				}
 			}
 
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
-				for (j = i + 1; j <= 50; j++)
+				for (j = i + 1; j <= NUMLIMIT; j++)
 				{
 					k = 2;
 					if (sortnums[i, k] > sortnums[j, k])
@@ -5351,22 +5351,22 @@ namespace Lottery_C_Sharp
 			drawsstring += "                                                                                    ";
 			drawsstring += "                                                                               Most Drawn";
 			sw.WriteLine(drawsstring + "\r\n");
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				bestpicksnums5[i, 1] = i;
 				bestpicksnums5[i, 2] = 0;
 			}
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				bestpicksnums10[i, 1] = i;
 				bestpicksnums10[i, 2] = 0;
 			}
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				bestpicksnums20[i, 1] = i;
 				bestpicksnums20[i, 2] = 0;
 			}
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				bestpicksnumslast75[i, 1] = i;
 				bestpicksnumslast75[i, 2] = 0;
@@ -5416,7 +5416,7 @@ namespace Lottery_C_Sharp
 
 
 
-				for (i = 1; i <= 50; i++)
+				for (i = 1; i <= NUMLIMIT; i++)
 				{
 					if (i <= 20)
 					{
@@ -5432,7 +5432,7 @@ namespace Lottery_C_Sharp
 					}
 
 				}
-				analysis_output(sortnums, 50, sw);
+				analysis_output(sortnums, NUMLIMIT, sw);
 				if (j == grp_max && (!last_time) & extra_draws)
 				{
 					j -= 1;
@@ -5443,9 +5443,9 @@ namespace Lottery_C_Sharp
 			}
 
 
-			bestpicks_output(bestpicksnums20, 50, 20, sw);
-			bestpicks_output(bestpicksnums10, 50, 10, sw);
-			bestpicks_output(bestpicksnums5, 50, 5, sw);
+			bestpicks_output(bestpicksnums20, NUMLIMIT, 20, sw);
+			bestpicks_output(bestpicksnums10, NUMLIMIT, 10, sw);
+			bestpicks_output(bestpicksnums5, NUMLIMIT, 5, sw);
 			sw.Close();
 		}
 
@@ -5585,7 +5585,7 @@ namespace Lottery_C_Sharp
 			int i, j, k, l, t;
 			for (i = draws; i >= 2; i--)
 			{
-				for (j = 1; j <= 50; j++)
+				for (j = 1; j <= NUMLIMIT; j++)
 				{
 					numstotal[j] = 0;
 				}
@@ -5596,14 +5596,14 @@ namespace Lottery_C_Sharp
 						numstotal[nums[j, k]] += 1;
 					}
 				}
-				for (j = 1; j <= 50; j++)
+				for (j = 1; j <= NUMLIMIT; j++)
 				{
 					sortnums[j, 1] = j;
 					sortnums[j, 2] = numstotal[j];
 				}
-				for (j = 1; j <= 50; j++)
+				for (j = 1; j <= NUMLIMIT; j++)
 				{
-					for (k = j + 1; k <= 50; k++)
+					for (k = j + 1; k <= NUMLIMIT; k++)
 					{
 						l = 2;
 						if (sortnums[j, l] > sortnums[k, l])
@@ -5619,7 +5619,7 @@ namespace Lottery_C_Sharp
 				}
 				for (j = 1; j <= 5; j++)
 				{
-					for (k = 1; k <= 50; k++)
+					for (k = 1; k <= NUMLIMIT; k++)
 					{
 						if (nums[i, j] == sortnums[k, 1])
 						{
@@ -5832,7 +5832,7 @@ namespace Lottery_C_Sharp
 					last_time = true;
 				}
 			}
-			bestpicks_output(bestpicksxball5, 10, 5, sw);
+			bestpicks_output(bestpicksxball5, XLIMIT, 5, sw);
 			sw.Close();
 		}
 
@@ -5847,7 +5847,7 @@ namespace Lottery_C_Sharp
 
 			StreamWriter sw = new StreamWriter(sortfile);
 			sw.WriteLine(output);
-			for (i = 1; i <= 50; i++)
+			for (i = 1; i <= NUMLIMIT; i++)
 			{
 				output = i.ToString();
 				if (i < 10)

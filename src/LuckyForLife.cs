@@ -2337,12 +2337,12 @@ namespace Lottery_C_Sharp
                 combos_total = combos_total + 1;
                 for (i = 1; i <= 5; i++)
                 {
-                    best_combos[combos_total, i] = r.Next(1, 49);
+                    best_combos[combos_total, i] = r.Next(1, NUMLIMIT + 1);
                     for (int j = i - 1; j >= 1; j--)
                     {
                         while (best_combos[combos_total, i] == best_combos[combos_total, j])
                         {
-                            best_combos[combos_total, i] = r.Next(1, 49);
+                            best_combos[combos_total, i] = r.Next(1, NUMLIMIT + 1);
                             j = i - 1;
                         }
                     }
@@ -2632,12 +2632,12 @@ namespace Lottery_C_Sharp
                 combos_total = combos_total + 1;
                 for (i = 1; i <= 5; i++)
                 {
-                    best_combos[combos_total, i] = r.Next(1, 49);
+                    best_combos[combos_total, i] = r.Next(1, NUMLIMIT + 1);
                     for (int j = i - 1; j >= 1; j--)
                     {
                         while (best_combos[combos_total, i] == best_combos[combos_total, j])
                         {
-                            best_combos[combos_total, i] = r.Next(1, 49);
+                            best_combos[combos_total, i] = r.Next(1, NUMLIMIT + 1);
                             j = i - 1;
                         }
                     }

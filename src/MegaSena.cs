@@ -117,12 +117,12 @@ namespace Lottery_C_Sharp
         public int[,] nums = new int[DRAWS_LIMIT + 1, 7];
         public int draws;
         public static int combos_drawstosort;
-        public int[] numstotal = new int[61];
-        public int[,] sortnums = new int[61, 3];
-        public int[,] bestpicksnums5 = new int[61, 3];
-        public int[,] bestpicksnums10 = new int[61, 3];
-        public int[,] bestpicksnums20 = new int[61, 3];
-        public int[,] bestpicksnumslast75 = new int[61, 3];
+        public int[] numstotal = new int[NUMLIMIT + 1];
+        public int[,] sortnums = new int[NUMLIMIT + 1, 3];
+        public int[,] bestpicksnums5 = new int[NUMLIMIT + 1, 3];
+        public int[,] bestpicksnums10 = new int[NUMLIMIT + 1, 3];
+        public int[,] bestpicksnums20 = new int[NUMLIMIT + 1, 3];
+        public int[,] bestpicksnumslast75 = new int[NUMLIMIT + 1, 3];
         public int[,] numsrank = new int[DRAWS_LIMIT + 1, 7];
         public int[] numsranktot = new int[7];
         public int[] numsrankavg = new int[7];
@@ -547,7 +547,7 @@ namespace Lottery_C_Sharp
                     string sl = drawdate[i];
                     for (j = 1; j <= 6; j++)
                     {
-                        if (nums[i, j] < 0 || nums[i, j] > 60)
+                        if (nums[i, j] < 0 || nums[i, j] > NUMLIMIT)
                         {
                             error = true;
                         }
@@ -2295,7 +2295,7 @@ namespace Lottery_C_Sharp
                                 for (n = temp[6] - temp_limit; n <= temp[6] + temp_limit; n++)
                                 {
                                     if (i < 1 || j < 1 || k < 1 || l < 1 || m < 1 || n < 1 ||
-                                        i > 60 || j > 60 || k > 60 || l > 60 || m > 60 || n > 60)
+                                        i > NUMLIMIT || j > NUMLIMIT || k > NUMLIMIT || l > NUMLIMIT || m > NUMLIMIT || n > NUMLIMIT)
                                     {
                                         MessageBox.Show(i + " " + j + " " + k + " " + l + " " + m + " " + n);
                                     }
@@ -2468,9 +2468,9 @@ namespace Lottery_C_Sharp
             k = 1;
             for (i = 6; i >= 1; i--)
             {
-                if (predict[i] > 60 - ((k * 4) - 1))
+                if (predict[i] > NUMLIMIT - ((k * 4) - 1))
                 {
-                    predict[i] = 60 - ((k * 4) - 1);
+                    predict[i] = NUMLIMIT - ((k * 4) - 1);
                 }
                 k++;
                 strTemp = strTemp + i + " = " + predict[i] + "  ";
@@ -2620,12 +2620,12 @@ namespace Lottery_C_Sharp
                 combos_total += 1;
                 for (int y = 1; y <= 6; y++)
                 {
-                    best_combos[combos_total, y] = rng.Next(1, 61);
+                    best_combos[combos_total, y] = rng.Next(1, NUMLIMIT + 1);
                     for (j = (y - 1); j >= 1; j--)
                     {
                         while (best_combos[combos_total, y] == best_combos[combos_total, j])
                         {
-                            best_combos[combos_total, y] = rng.Next(1, 61);
+                            best_combos[combos_total, y] = rng.Next(1, NUMLIMIT + 1);
                             j = y - 1;
                         }
                     }
@@ -3006,12 +3006,12 @@ namespace Lottery_C_Sharp
                 combos_total += 1;
                 for (j = 1; j <= 6; j++)
                 {
-                    best_combos[combos_total, j] = rng.Next(1, 61);
+                    best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
                     for (k = (j - 1); k >= 1; k--)
                     {
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
-                            best_combos[combos_total, j] = rng.Next(1, 61);
+                            best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                     }
@@ -3375,18 +3375,18 @@ namespace Lottery_C_Sharp
             rng_top_half_GT = 0;
             n = 0;
             rng_count = rng_max * 6;
-            rng_avg = rng_count / 60;
+            rng_avg = rng_count / NUMLIMIT;
             Random rng = new System.Random();
             for (i = 1; i <= rng_max; i++)
             {
                 for (j = 1; j <= 6; j++)
                 {
-                    nums_rng[i, j] = rng.Next( 1, 61);
+                    nums_rng[i, j] = rng.Next(1, NUMLIMIT + 1);
                     for (k = (j - 1); k >= 1; k--)
                     {
                         while (nums_rng[i, j] == nums_rng[i, k])
                         {
-                            nums_rng[i, j] = rng.Next(1, 61);
+                            nums_rng[i, j] = rng.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                     }
@@ -3426,7 +3426,7 @@ namespace Lottery_C_Sharp
             long i, j;
             long temp, temp2;
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 numstotal[i] = 0;
             }
@@ -3439,15 +3439,15 @@ namespace Lottery_C_Sharp
                 }
             }
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 sortnums[i, 1] = (int)i;
                 sortnums[i, 2] = numstotal[i];
             }
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
-                for (j = i + 1; j <= 60; j++)
+                for (j = i + 1; j <= NUMLIMIT; j++)
                 {
                     int k = 2;
                     if (sortnums[i, k] > sortnums[j, k])
@@ -3480,7 +3480,7 @@ namespace Lottery_C_Sharp
                 "random numbers in the range of 1 through 60, for the 6 pick numbers." + "\r\n\r\n";
             outfile.WriteLine(line);
             line = "Rank     ";
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 if (i < 10)
                 {
@@ -3509,7 +3509,7 @@ namespace Lottery_C_Sharp
             outfile.WriteLine("\r\n" + line);
 
             line = "Numbers  ";
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 if (sortnums[i, 1] < 10)
                 {
@@ -3538,7 +3538,7 @@ namespace Lottery_C_Sharp
             outfile.WriteLine("\r\n" + line);
 
             line = "Totals   ";
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 if (sortnums[i, 2] < 10)
                 {
@@ -3591,7 +3591,7 @@ namespace Lottery_C_Sharp
             outfile.WriteLine("The average of the totals should be = "
                     + rng_avg + "\r\n");
             percent = (float)((float)rng_avg - (float)sortnums[1, 2]) / (float)rng_avg * 100;
-            percent2 = (((float)sortnums[60, 2] - (float)rng_avg) / (float)rng_avg) * 100;
+            percent2 = (((float)sortnums[NUMLIMIT, 2] - (float)rng_avg) / (float)rng_avg) * 100;
             outfile.WriteLine("- The actual percent difference of the lowest total from the average = "
                     + percent + "\r\n");
             outfile.WriteLine("- The actual percent difference of the highest total from the average = "
@@ -4102,7 +4102,7 @@ namespace Lottery_C_Sharp
                                     temp_bool = false;
                                     for (i = 1; i <= 6; i++)
                                     {
-                                        if (temp2[i] < 1 || temp2[i] > 60)
+                                        if (temp2[i] < 1 || temp2[i] > NUMLIMIT)
                                         {
                                             temp_bool = true;
                                         }
@@ -4559,12 +4559,12 @@ namespace Lottery_C_Sharp
 
             double value = draws + 1;
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 s_array[i, 1] = sortnums[i, 1];
                 s_array[i, 2] = sortnums[i, 2];
             }
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 prob_array[i].num = s_array[i, 1];
                 x = value;
@@ -4613,9 +4613,9 @@ namespace Lottery_C_Sharp
                 prob_array[i].prob = nf * pr * n;
                 prob_array[i].prob *= 100.0;
             }
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
-                for (j = (i + 1); j <= 60; j++)
+                for (j = (i + 1); j <= NUMLIMIT; j++)
                 {
                     if (prob_array[i].prob < prob_array[j].prob)
                     {
@@ -4639,7 +4639,7 @@ namespace Lottery_C_Sharp
             line = "Probabilities" + "\r\n\r\n";
             outfile.WriteLine(line);
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 line = i.ToString();
                 if (i < 10)
@@ -4750,7 +4750,7 @@ namespace Lottery_C_Sharp
                                     found6 = false;
                                     for (i = 1; i <= 6; i++)
                                     {
-                                        if (temp2[i] < 1 || temp2[i] > 60)
+                                        if (temp2[i] < 1 || temp2[i] > NUMLIMIT)
                                         {
                                             found6 = true;
                                         }
@@ -5127,7 +5127,7 @@ namespace Lottery_C_Sharp
         {
             int i, j;
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 numstotal[i] = 0;
             }
@@ -5140,16 +5140,16 @@ namespace Lottery_C_Sharp
                 }
             }
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 sortnums[i, 1] = i;
                 sortnums[i, 2] = numstotal[i];
             }
 
             int temp, temp2;
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
-                for (j = i + 1; j <= 60; j++)
+                for (j = i + 1; j <= NUMLIMIT; j++)
                 {
                     int k = 2;
                     if (sortnums[i, k] > sortnums[j, k])
@@ -5182,25 +5182,25 @@ namespace Lottery_C_Sharp
             temp_str += "                        Most Drawn ";
             analysisnumtestfile.WriteLine(temp_str + "\r\n");
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 bestpicksnums5[i, 1] = i;
                 bestpicksnums5[i, 2] = 0;
             }
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 bestpicksnums10[i, 1] = i;
                 bestpicksnums10[i, 2] = 0;
             }
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 bestpicksnums20[i, 1] = i;
                 bestpicksnums20[i, 2] = 0;
             }
 
-            for (i = 1; i <= 60; i++)
+            for (i = 1; i <= NUMLIMIT; i++)
             {
                 bestpicksnumslast75[i, 1] = i;
                 bestpicksnumslast75[i, 2] = 0;
@@ -5239,7 +5239,7 @@ namespace Lottery_C_Sharp
                     s_str = "The last " + temp_str + " draws";
                 }
                 analysisnumtestfile.WriteLine("\r\n" + s_str);
-                for (int n1 = 1; n1 <= 60; n1++)
+                for (int n1 = 1; n1 <= NUMLIMIT; n1++)
                 {
                     if (n1 <= COMBOS_LIMIT)
                     {
@@ -5254,7 +5254,7 @@ namespace Lottery_C_Sharp
                         bestpicksnums5[sortnums[n1, 1], 2]++;
                     }
                 }
-                analysis_output(sortnums, 60, analysisnumtestfile);
+                analysis_output(sortnums, NUMLIMIT, analysisnumtestfile);
                 if (z == i && !doless && n_75)
                 {
                     z -= 1;
@@ -5262,9 +5262,9 @@ namespace Lottery_C_Sharp
                 }
             }
 
-            bestpicks_output(bestpicksnums20, 60, COMBOS_LIMIT, analysisnumtestfile);
-            bestpicks_output(bestpicksnums10, 60, 10, analysisnumtestfile);
-            bestpicks_output(bestpicksnums5, 60, 5, analysisnumtestfile);
+            bestpicks_output(bestpicksnums20, NUMLIMIT, COMBOS_LIMIT, analysisnumtestfile);
+            bestpicks_output(bestpicksnums10, NUMLIMIT, 10, analysisnumtestfile);
+            bestpicks_output(bestpicksnums5, NUMLIMIT, 5, analysisnumtestfile);
             analysisnumtestfile.Close();
         }
 
@@ -5409,7 +5409,7 @@ namespace Lottery_C_Sharp
             int z = draws;                  //rank draws all before each draw
             for (; z >= 2; z--)
             {
-                for (i = 1; i <= 60; i++)
+                for (i = 1; i <= NUMLIMIT; i++)
                 {
                     numstotal[i] = 0;
                 }
@@ -5424,14 +5424,14 @@ namespace Lottery_C_Sharp
                         numstotal[nums[i, j]]++;
                     }
                 }
-                for (i = 1; i <= 60; i++)
+                for (i = 1; i <= NUMLIMIT; i++)
                 {
                     sortnums[i, 1] = i;
                     sortnums[i, 2] = numstotal[i];            //put totals under sortnums[z, 2]
                 }
-                for (i = 1; i <= 60; i++)
+                for (i = 1; i <= NUMLIMIT; i++)
                 {
-                    for (int j = i + 1; j <= 60; j++)
+                    for (int j = i + 1; j <= NUMLIMIT; j++)
                     {
                         int k = 2;
                         if (sortnums[i, k] > sortnums[j, k])
@@ -5447,7 +5447,7 @@ namespace Lottery_C_Sharp
                 }
                 for (i = 1; i <= 6; i++)
                 {
-                    for (int j = 1; j <= 60; j++)
+                    for (int j = 1; j <= NUMLIMIT; j++)
                     {
                         if (nums[z, i] == sortnums[j, 1])  // if the draw's number equals the sorted number of totals of all the draws  assign rank (index number j) to
                                                             // pos of nums under numsrank
@@ -5607,7 +5607,7 @@ namespace Lottery_C_Sharp
 
             StreamWriter sort1 = new StreamWriter(dir);
                 sort1.WriteLine(temp);
-                for (i = 1; i <= 60; i++)
+                for (i = 1; i <= NUMLIMIT; i++)
                 {
                     temp = i.ToString();
                     if (i < 10) temp += " ";

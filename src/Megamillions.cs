@@ -474,7 +474,7 @@ ProgressChangedEventArgs e)
                     string date = drawdate[i];
                     for (j = 1; j <= 5; j++)
                     {
-                        if ((nums[i, j] < 1) || (nums[i, j] > 75))
+                        if ((nums[i, j] < 1) || (nums[i, j] > NUMLIMIT))
                         {
                             rangepass = true;
                         }
@@ -2656,13 +2656,13 @@ ProgressChangedEventArgs e)
                 combos_total++;
                 for (j = 1; j <= 5; j++)
                 {
-                    best_combos[combos_total, j] = rng.Next(1, 76);
+                    best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
 
                     for (k = (j - 1); k >= 1; k--)
                     {
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
-                            best_combos[combos_total, j] = rng.Next(1, 76);
+                            best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                     }
@@ -3044,13 +3044,13 @@ ProgressChangedEventArgs e)
                 combos_total++;
                 for (j = 1; j <= 5; j++)
                 {
-                    best_combos[combos_total, j] = rng.Next(1, 76);
+                    best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
 
                     for (k = (j - 1); k >= 1; k--)
                     {
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
-                            best_combos[combos_total, j] = rng.Next(1, 76);
+                            best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                     }
@@ -3466,19 +3466,19 @@ ProgressChangedEventArgs e)
             long rng_iterations = 0;
 
             rng_count = rng_max * 5;
-            rng_avg = rng_count / 75;
+            rng_avg = rng_count / NUMLIMIT;
             Random rng = new Random();
             for (long i = 1; i <= rng_max; i++)
             {
                 for (int j = 1; j <= 5; j++)
                 {
-                    nums_rng[i, j] = rng.Next(1, 76);
+                    nums_rng[i, j] = rng.Next(1, NUMLIMIT + 1);
 
                     for (int k = (j - 1); k >= 1; k--)
                     {
                         while (nums_rng[i, j] == nums_rng[i, k])
                         {
-                            nums_rng[i, j] = rng.Next(1, 76);
+                            nums_rng[i, j] = rng.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                     }
@@ -3689,7 +3689,7 @@ ProgressChangedEventArgs e)
             outFile.WriteLine("The average of the totals should be = " + rng_avg + "\r\n");
 
             percent1 = ((float)rng_avg - (float)(sortnums[1, 2])) / (float)rng_avg * 100.0f;
-            percent2 = (((float)(sortnums[75, 2]) - (float)rng_avg) / (float)rng_avg * 100.0f);
+            percent2 = (((float)(sortnums[NUMLIMIT, 2]) - (float)rng_avg) / (float)rng_avg * 100.0f);
 
             outFile.WriteLine("- The actual percent difference of the lowest total from the average = " + percent1 + "\r\n");
             outFile.WriteLine("- The actual percent difference of the highest total from the average = " + percent2);
@@ -4159,7 +4159,7 @@ ProgressChangedEventArgs e)
                         numstrue = false;
                         for (i = 1; i <= 5; i++)
                         {
-                            if ((checktest[i] < 1) || (checktest[i] > 75))
+                            if ((checktest[i] < 1) || (checktest[i] > NUMLIMIT))
                             {
                                 numstrue = true;
                             }
@@ -4527,7 +4527,7 @@ ProgressChangedEventArgs e)
                         numstrue = false;
                         for (i = 1; i <= 5; i++)
                         {
-                            if ((checktest[i] < 1) || (checktest[i] > 75))
+                            if ((checktest[i] < 1) || (checktest[i] > NUMLIMIT))
                             {
                                 numstrue = true;
                             }

@@ -404,7 +404,7 @@ namespace Lottery_C_Sharp
                     m1 = drawdate[i];
                     for (j = 1; j <= 7; j++)
                     {
-                        if (nums[i, j] < 0 || nums[i, j] > 45)
+                        if (nums[i, j] < 0 || nums[i, j] > NUMLIMIT)
                         {
                             results = true;
                         }
@@ -419,7 +419,7 @@ namespace Lottery_C_Sharp
                         line += " ";
                     }
                     line += "  " + xball[i].ToString();
-                    if (xball[i] < 1 || xball[i] > 45)
+                    if (xball[i] < 1 || xball[i] > XLIMIT)
                     {
                         results = true;
                     }
@@ -428,7 +428,7 @@ namespace Lottery_C_Sharp
                         line += " ";
                     }
                     line += "  " + xball2[i].ToString();
-                    if (xball2[i] < 1 || xball2[i] > 45)
+                    if (xball2[i] < 1 || xball2[i] > XLIMIT)
                     {
                         results = true;
                     }
@@ -2188,9 +2188,9 @@ namespace Lottery_C_Sharp
             for (var k = 7; k >= 1; k--)
             {
                 if (numsranktot2[k] >
-                (45 - ((numsranktot3 * 3) - 1)))
+                (NUMLIMIT - ((numsranktot3 * 3) - 1)))
                 {
-                    numsranktot2[k] = 45 - ((numsranktot3 * 3) - 1);
+                    numsranktot2[k] = NUMLIMIT - ((numsranktot3 * 3) - 1);
                 }
                 numsranktot3++;
             }
@@ -2340,13 +2340,13 @@ namespace Lottery_C_Sharp
                 combos_total++;
                 for (j = 1; j <= 7; j++)
                 {
-                    best_combos[combos_total, j] = rng.Next(1, 46);
+                    best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
                     k = j - 1;
                     while (k >= 1)
                     {
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
-                            best_combos[combos_total, j] = rng.Next(1, 46);
+                            best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                         k--;
@@ -2709,13 +2709,13 @@ namespace Lottery_C_Sharp
                 combos_total++;
                 for (j = 1; j <= 7; j++)
                 {
-                    best_combos[combos_total, j] = rng.Next(1, 46);
+                    best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
                     var k = j - 1;
                     while (k >= 1)
                     {
                         while (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
-                            best_combos[combos_total, j] = rng.Next(1, 46);
+                            best_combos[combos_total, j] = rng.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                         k--;
@@ -3077,7 +3077,7 @@ namespace Lottery_C_Sharp
             long i = 1;
             long j = 0;
             rng_count = rng_max * 7;
-            rng_avg = rng_count / 45;
+            rng_avg = rng_count / NUMLIMIT;
             var rng = new Random();
             while (i <= rng_max)
             {
@@ -3085,13 +3085,13 @@ namespace Lottery_C_Sharp
                 int k;
                 for (k = 1; k <= 7; k++)
                 {
-                    nums_rng[i, k] = rng.Next(1, 46);
+                    nums_rng[i, k] = rng.Next(1, NUMLIMIT + 1);
                     var m = k - 1;
                     while (m >= 1)
                     {
                         while (nums_rng[i, k] == nums_rng[i, m])
                         {
-                            nums_rng[i, k] = rng.Next(1, 46);
+                            nums_rng[i, k] = rng.Next(1, NUMLIMIT + 1);
                             m = k - 1;
                         }
                         m--;
@@ -3290,7 +3290,7 @@ namespace Lottery_C_Sharp
             OutFile.WriteLine("Total = " + rng_count.ToString() + " numbers generated\r\n");
             OutFile.WriteLine("The average of the totals should be = " + rng_avg.ToString() + "\r\n");
             f1 = (((float)rng_avg - sortnums[1, 2]) / rng_avg) * 100;
-            f2 = (((float)sortnums[45, 2] - rng_avg) / rng_avg) * 100;
+            f2 = (((float)sortnums[NUMLIMIT, 2] - rng_avg) / rng_avg) * 100;
             OutFile.WriteLine("- The actual percent difference of the lowest total from the average = " + f1.ToString() + "\r\n");
             OutFile.WriteLine("- The actual percent difference of the highest total from the average = " + f2.ToString());
             OutFile.WriteLine("\r\n\r\n");
@@ -3723,7 +3723,7 @@ namespace Lottery_C_Sharp
                         ok = false;
                         for (var h = 1; h <= 7; h++)
                         {
-                            if (temp1[h] < 1 || temp1[h] > 45)
+                            if (temp1[h] < 1 || temp1[h] > NUMLIMIT)
                             {
                                 ok = true;
                             }
@@ -4137,7 +4137,7 @@ namespace Lottery_C_Sharp
                     ok = false;
                     for (num2 = 1; num2 <= 7; num2++)
                     {
-                        if (temp1[num2] < 1 || temp1[num2] > 45)
+                        if (temp1[num2] < 1 || temp1[num2] > NUMLIMIT)
                         {
                             ok = true;
                         }
@@ -4716,16 +4716,16 @@ namespace Lottery_C_Sharp
                         bestpicksnums5[sortnums[j, 1], 2]++;
                     }
                 }
-                analysis_output(sortnums, 45, outFile);
+                analysis_output(sortnums, NUMLIMIT, outFile);
                 if (i == count && !new2 && remainder)
                 {
                     i--;
                     new2 = true;
                 }
             }
-            bestpicks_output(bestpicksnums20, 45, COMBOS_LIMIT, outFile);
-            bestpicks_output(bestpicksnums10, 45, 10, outFile);
-            bestpicks_output(bestpicksnums5, 45, 5, outFile);
+            bestpicks_output(bestpicksnums20, NUMLIMIT, COMBOS_LIMIT, outFile);
+            bestpicks_output(bestpicksnums10, NUMLIMIT, 10, outFile);
+            bestpicks_output(bestpicksnums5, NUMLIMIT, 5, outFile);
             outFile.Close();
 
         }
@@ -5163,15 +5163,15 @@ namespace Lottery_C_Sharp
                         bestpicksxball5[sortxball[j, 1], 2]++;
                     }
                 }
-                analysis_output(sortxball, 45, outFile);
+                analysis_output(sortxball, XLIMIT, outFile);
                 if (i == z && !new2 && remainder)
                 {
                     i--;
                     new2 = true;
                 }
             }
-            bestpicks_output(bestpicksxball10, 45, 10, outFile);
-            bestpicks_output(bestpicksxball5, 45, 5, outFile);
+            bestpicks_output(bestpicksxball10, XLIMIT, 10, outFile);
+            bestpicks_output(bestpicksxball5, XLIMIT, 5, outFile);
             outFile.Close();
 
         }

@@ -1054,7 +1054,7 @@ namespace Lottery_C_Sharp
                     string date = drawdate[i];
                     for (j = 1; j <= 5; j++)
                     {
-                        if (nums[i, j] < 1 || nums[i, j] > 69)
+                        if (nums[i, j] < 1 || nums[i, j] > NUMLIMIT)
                         {
                             reloop = true;
                         }
@@ -2888,9 +2888,9 @@ namespace Lottery_C_Sharp
             int z = 1;
             for (l = 5; l >= 1; l--)
             {
-                if (top5[l] > 69 - (z * 4 - 1))
+                if (top5[l] > NUMLIMIT - (z * 4 - 1))
                 {
-                    top5[l] = 69 - (z * 4 - 1);
+                    top5[l] = NUMLIMIT - (z * 4 - 1);
                 }
                 z++;
             }
@@ -3044,13 +3044,13 @@ namespace Lottery_C_Sharp
                 combos_total++;
                 for (j = 1; j <= 5; j++)
                 {
-                    best_combos[combos_total, j] = rand.Next(1, 70);
+                    best_combos[combos_total, j] = rand.Next(1, NUMLIMIT + 1);
                     k = j - 1;
                     while (k >= 1)
                     {
                         if (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
-                            best_combos[combos_total, j] = rand.Next(1, 70);
+                            best_combos[combos_total, j] = rand.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                         else
@@ -3442,13 +3442,13 @@ namespace Lottery_C_Sharp
                 combos_total++;
                 for (j = 1; j <= 5; j++)
                 {
-                    best_combos[combos_total, j] = rand.Next(1, 70);
+                    best_combos[combos_total, j] = rand.Next(1, NUMLIMIT + 1);
                     k = j - 1;
                     while (k >= 1)
                     {
                         if (best_combos[combos_total, j] == best_combos[combos_total, k])
                         {
-                            best_combos[combos_total, j] = rand.Next(1, 70);
+                            best_combos[combos_total, j] = rand.Next(1, NUMLIMIT + 1);
                             k = j - 1;
                         }
                         else
@@ -3887,7 +3887,7 @@ namespace Lottery_C_Sharp
             res = "This is the result of generating " + rng_max + " sets of random numbers in the range of 1 through 69, for the 5 pick numbers.\r\n\r\n";
             outFile.WriteLine(res);
             res = "Rank     ";
-            for (l = 1; l <= 69; l++)
+            for (l = 1; l <= NUMLIMIT; l++)
             {
                 if (l < 10) res += " ";
                 if (l < 100) res += " ";
