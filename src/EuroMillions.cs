@@ -5814,7 +5814,7 @@ namespace Lottery_C_Sharp
         public void analysisnums()
         {
             int i, k, n, m, c;
-            bool that, that2;
+            bool lastloop, remainder;
             string s, s1;
 
             StreamWriter outFile = new StreamWriter(outputFolderGame + "numbersanalysis.txt");
@@ -5850,30 +5850,30 @@ namespace Lottery_C_Sharp
             }
 
             i = draws / NUMSSORTRANGE;
-            that = false;
+            lastloop = false;
             if (i * NUMSSORTRANGE < draws)
             {
-                that2 = true;
+                remainder = true;
             }
             else
             {
-                that2 = false;
+                remainder = false;
             }
             for (k = 1; k <= i; k++)
             {
                 c = k * NUMSSORTRANGE;
-                if (that)
+                if (lastloop)
                 {
                     c = draws;
                 }
                 sort(c);
                 n = c;
                 s1 = n.ToString();
-                if (that)
+                if (lastloop)
                 {
                     s = "The Total " + s1 + " draws";
                 }
-                else if (k == i && !that2)
+                else if (k == i && !remainder)
                 {
                     s = "The Total " + s1 + " draws";
                 }
@@ -5899,10 +5899,10 @@ namespace Lottery_C_Sharp
                 }
                 analysis_output(sortnums, NUMLIMIT, outFile);
 
-                if (k == i && !that && that2)
+                if (k == i && !lastloop && remainder)
                 {
                     k--;
-                    that = true;
+                    lastloop = true;
                 }
             }
             bestpicks_output(bestpicksnums20, NUMLIMIT, COMBOS_LIMIT, outFile);
@@ -6152,15 +6152,15 @@ namespace Lottery_C_Sharp
             outFile.WriteLine("In Notepad, go to Format, and turn off Word Wrap to see the numbers properly.\r\n\r\n");
 
             i = draws / NUMSSORTRANGE;
-            bool that3 = false;
-            bool that4;
+            bool lastloop = false;
+            bool remainder;
             if (i * NUMSSORTRANGE < draws)
             {
-                that4 = true;
+                remainder = true;
             }
             else
             {
-                that4 = false;
+                remainder = false;
             }
 
             for (k = 1; k <= i; k++)
@@ -6170,7 +6170,7 @@ namespace Lottery_C_Sharp
                     numsranktot[m] = 0;
                 }
                 t = k * NUMSSORTRANGE;
-                if (that3)
+                if (lastloop)
                 {
                     t = draws - 1;
                 }
@@ -6196,11 +6196,11 @@ namespace Lottery_C_Sharp
                 }
                 n = t;
                 s1 = n.ToString();
-                if (that3)
+                if (lastloop)
                 {
                     s = "The Total " + s1 + " draws";
                 }
-                else if (k == i && !that4)
+                else if (k == i && !remainder)
                 {
                     s = "The Total " + s1 + " draws";
                 }
@@ -6224,10 +6224,10 @@ namespace Lottery_C_Sharp
                 }
                 outFile.WriteLine(s + "\r\n");
 
-                if (k == i && !that3 && that4)
+                if (k == i && !lastloop && remainder)
                 {
                     k--;
-                    that3 = true;
+                    lastloop = true;
                 }
             }
             outFile.Close();
@@ -6236,7 +6236,7 @@ namespace Lottery_C_Sharp
         public void analysisxball()
         {
             int i, n, k, m, c;
-            bool that, that2;
+            bool lastloop, remainder;
             string s, s1;
 
             StreamWriter outFile = new StreamWriter(outputFolderGame + "gameballanalysis.txt");
@@ -6263,30 +6263,30 @@ namespace Lottery_C_Sharp
             }
             
             i = draws / XLIMIT;
-            that = false;
+            lastloop = false;
             if (i * XLIMIT < draws)
             {
-                that2 = true;
+                remainder = true;
             }
             else
             {
-                that2 = false;
+                remainder = false;
             }
             for (k = 1; k <= i; k++)
             {
                 c = k * XLIMIT;
-                if (that)
+                if (lastloop)
                 {
                     c = draws;
                 }
                 sort(c);
                 n = c;
                 s1 = n.ToString();
-                if (that)
+                if (lastloop)
                 {
                     s = "The Total " + s1 + " draws";
                 }
-                else if (k == i && !that2)
+                else if (k == i && !remainder)
                 {
                     s = "The Total " + s1 + " draws";
                 }
@@ -6304,10 +6304,10 @@ namespace Lottery_C_Sharp
                 }
                 analysis_output(sortxball, XLIMIT, outFile);
 
-                if (k == i && !that && that2)
+                if (k == i && !lastloop && remainder)
                 {
                     k--;
-                    that = true;
+                    lastloop = true;
                 }
             }
 

@@ -5169,7 +5169,7 @@ namespace Lottery_C_Sharp
         {
             int i;
             int x, y;
-            bool doless = false, n_75 = false;
+            bool lastloop = false, remainder = false;
             string temp_str, s_str;
             StreamWriter analysisnumtestfile = new StreamWriter(outputFolderGame + "numbersanalysis.txt");
             analysisnumtestfile.WriteLine("These sorted draws are in sets of 10.");
@@ -5207,30 +5207,30 @@ namespace Lottery_C_Sharp
             }
 
             i = draws / NUMSSORTRANGE;
-            doless = false;
+            lastloop = false;
             if (i * NUMSSORTRANGE < draws)
             {
-                n_75 = true;
+                remainder = true;
             }
             else
             {
-                n_75 = false;
+                remainder = false;
             }
             for (int z = 1; z <= i; z++)
             {
                 x = z * NUMSSORTRANGE;
-                if (doless)
+                if (lastloop)
                 {
                     x = draws;
                 }
                 sort(x);
                 y = x;
                 temp_str = y.ToString();
-                if (doless)
+                if (lastloop)
                 {
                     s_str = "The Total " + temp_str + " draws";
                 }
-                else if (z == i && !n_75)
+                else if (z == i && !remainder)
                 {
                     s_str = "The Total " + temp_str + " draws";
                 }
@@ -5255,10 +5255,10 @@ namespace Lottery_C_Sharp
                     }
                 }
                 analysis_output(sortnums, NUMLIMIT, analysisnumtestfile);
-                if (z == i && !doless && n_75)
+                if (z == i && !lastloop && remainder)
                 {
                     z -= 1;
-                    doless = true;
+                    lastloop = true;
                 }
             }
 
@@ -5505,7 +5505,7 @@ namespace Lottery_C_Sharp
             int i, j, x;
             string temp, s;
             int y;
-            bool doless = false, n_75 = false;
+            bool lastloop = false, remainder = false;
             bool printresults = false;
 
             analysisnumsrank(printresults);
@@ -5515,14 +5515,14 @@ namespace Lottery_C_Sharp
             analysisnumrankavgtestfile.WriteLine("In Notepad, go to Format, and turn off Word Wrap to see the numbers properly.\r\n\r\n");
 
             x = draws / NUMSSORTRANGE;
-            doless = false;
+            lastloop = false;
             if (x * NUMSSORTRANGE < draws)
             {
-                n_75 = true;
+                remainder = true;
             }
             else
             {
-                n_75 = false;
+                remainder = false;
             }
             for (i = 1; i <= x; i++)
             {
@@ -5531,7 +5531,7 @@ namespace Lottery_C_Sharp
                     numsranktot[z] = 0;
                 }
                 y = i * NUMSSORTRANGE;
-                if (doless)
+                if (lastloop)
                 {
                     y = draws - 1;
                 }
@@ -5558,11 +5558,11 @@ namespace Lottery_C_Sharp
                     combos_drawstosort = draws;
                 }
                 temp = y.ToString();
-                if (doless)
+                if (lastloop)
                 {
                     s = "The Total " + temp + " draws";
                 }
-                else if (i == x && !n_75)
+                else if (i == x && !remainder)
                 {
                     s = "The Total " + temp + " draws";
                 }
@@ -5586,10 +5586,10 @@ namespace Lottery_C_Sharp
                 }
 
                 analysisnumrankavgtestfile.WriteLine(s + "\r\n");
-                if (i == x && !doless && n_75)
+                if (i == x && !lastloop && remainder)
                 {
                     i -= 1;
-                    doless = true;
+                    lastloop = true;
                 }
             }
             analysisnumrankavgtestfile.Close();

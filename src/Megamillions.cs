@@ -3541,8 +3541,7 @@ ProgressChangedEventArgs e)
             {
                 for (long j = (i + 1); j <= NUMLIMIT; j++)
                 {
-                    long sge = 2;
-                    if (sortnums[i, sge] > sortnums[j, sge])
+                    if (sortnums[i, 2] > sortnums[j, 2])
                     {
                         long tempnums = sortnums[i, 1];
                         long tempnumstotal = sortnums[i, 2];
@@ -4125,20 +4124,20 @@ ProgressChangedEventArgs e)
                         continue;
                     }
 
-                    int numills = 0;
+                    int index = 0;
                     numstrue = false;
                     for (i = 0; i <= 4; i++)
                     {
                         try
                         {
-                            int.Parse(array[numills]);
+                            int.Parse(array[index]);
                         }
                         catch (Exception)
                         {
                             numstrue = true;
                             break;
                         }
-                        numills++;
+                        index++;
                     }
 
                     if (numstrue)
@@ -4149,11 +4148,11 @@ ProgressChangedEventArgs e)
                     }
                     else
                     {
-                        numills = 0;
+                        index = 0;
                         for (i = 1; i <= 5; i++)
                         {
-                            checktest[i] = Convert.ToInt32(array[numills]);
-                            numills++;
+                            checktest[i] = Convert.ToInt32(array[index]);
+                            index++;
                         }
 
                         numstrue = false;
@@ -4493,20 +4492,20 @@ ProgressChangedEventArgs e)
                         continue;
                     }
 
-                    int numills = 0;
+                    int index = 0;
                     numstrue = false;
                     for (i = 0; i <= 5; i++)
                     {
                         try
                         {
-                            int.Parse(array[numills]);
+                            int.Parse(array[index]);
                         }
                         catch (Exception)
                         {
                             numstrue = true;
                             break;
                         }
-                        numills++;
+                        index++;
                     }
 
                     if (numstrue)
@@ -4517,11 +4516,11 @@ ProgressChangedEventArgs e)
                     }
                     else
                     {
-                        numills = 0;
+                        index = 0;
                         for (i = 1; i <= 6; i++)
                         {
-                            checktest[i] = Convert.ToInt32(array[numills]);
-                            numills++;
+                            checktest[i] = Convert.ToInt32(array[index]);
+                            index++;
                         }
 
                         numstrue = false;
