@@ -2554,8 +2554,8 @@ namespace Lottery_C_Sharp
 			int[] t2 = new int[6];
 			float[] t3 = new float[6];
 			int[] t4 = new int[6];
-			bool boost = false;
-			analysisnumsrank(boost);
+			bool printresults = false;
+			analysisnumsrank(printresults);
 			for (i = 1; i <= BEST_COMBOS_LIMIT; i++)
 			{
 				for (j = 1; j <= 5; j++)
@@ -3995,7 +3995,7 @@ namespace Lottery_C_Sharp
 
 		public void combos_matches_sort()
 		{
-			bool boost;
+			bool swap;
 			int i, j, k, l, m;
 			int[] t = new int[8];
 			MessageBox.Show("The application will now sort the matches. Please wait ...");
@@ -4010,21 +4010,21 @@ namespace Lottery_C_Sharp
 					{
 						k = 5 + m;
 
-						boost = false;
+						swap = false;
 						if (m == 1)
 						{
 							if (best_combos[i, k] > best_combos[j, k])
 							{
-								boost = true;
+								swap = true;
 							}
 						}
 						else if (best_combos[i, k] > best_combos[j, k] && best_combos[i, k - 1] == best_combos[j, k - 1])
 						{
-							boost = true;
+							swap = true;
 
 						}
 
-						if (boost)
+						if (swap)
 						{
 							for (l = 1; l <= 7; l++)
 							{
@@ -5675,8 +5675,8 @@ namespace Lottery_C_Sharp
 			string sortstring, drawsstring;
 			int sortdraws;
 			bool last_time, extra_draws;
-			bool boost = false;
-			analysisnumsrank(boost);
+			bool printresults = false;
+			analysisnumsrank(printresults);
 			StreamWriter sw = new StreamWriter(outputFolderGame + "numbersranksaverages.txt");
 			sw.WriteLine("These are the average ranks from the numbers ranks.\r\n");
 			sw.WriteLine("In Notepad, go to Format, and turn off Word Wrap to see the numbers properly.\r\n\r\n");

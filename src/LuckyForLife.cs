@@ -3470,14 +3470,14 @@ namespace Lottery_C_Sharp
                 j = 1;
                 while (j <= combos_total)
                 {
-                    int temp24 = best_combos[j, 6];
-                    int temp25 = best_combos[j, 7];
+                    int matches = best_combos[j, 6];
+                    int times = best_combos[j, 7];
 
                     k = j + 1;
                     while (k <= combos_total)
                     {
-                        int temp26 = best_combos[k, 6];
-                        int temp27 = best_combos[k, 7];
+                        int matches2 = best_combos[k, 6];
+                        int times2 = best_combos[k, 7];
                         f1 = true;
                         temp_var = 2;
                         while (temp_var <= temp_var3)
@@ -3488,7 +3488,7 @@ namespace Lottery_C_Sharp
                             }
                             temp_var++;
                         }
-                        if (temp24 != temp26 || temp25 != temp27)
+                        if (matches != matches2 || times != times2)
                         {
                             f1 = false;
                         }

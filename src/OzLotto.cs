@@ -3603,13 +3603,13 @@ namespace Lottery_C_Sharp
                 i = 1;
                 while (i <= combos_total)
                 {
-                    int ov = best_combos[i, 6];
-                    int nv = best_combos[i, 7];
+                    int matches = best_combos[i, 6];
+                    int times = best_combos[i, 7];
                     j = i + 1;
                     while (j <= combos_total)
                     {
-                        int ov2 = best_combos[j, 6];
-                        int nv2 = best_combos[j, 7];
+                        int matches2 = best_combos[j, 6];
+                        int times2 = best_combos[j, 7];
                         insert = true;
                         k = 2;
                         while (k <= k1)
@@ -3620,7 +3620,7 @@ namespace Lottery_C_Sharp
                             }
                             k++;
                         }
-                        if (ov != ov2 || nv != nv2)
+                        if (matches != matches2 || times != times2)
                         {
                             insert = false;
                         }
