@@ -2432,15 +2432,15 @@ namespace Lottery_C_Sharp
         {
             int num1;
             string s;
-            bool a12;
+            bool loop;
             
             Dialog9_lfl_combos_all_input d11 = new Dialog9_lfl_combos_all_input();
             combos_all_matches_input = -1;
             combos_all_limit_input = -1;
             combos_all_sortsize_input = -1;
             
-            a12 = true;
-            while (a12)
+            loop = true;
+            while (loop)
             {
                 combos_all_OK = true;
                 if (d11.ShowDialog() == DialogResult.OK)
@@ -2469,7 +2469,7 @@ namespace Lottery_C_Sharp
                         }
                         else
                         {
-                            a12 = false;
+                            loop = false;
                             d11.Close();
                         }
                     }
@@ -3450,13 +3450,13 @@ namespace Lottery_C_Sharp
         public void random_analyze_input()
         {
             string s;
-            bool a13;
+            bool loop;
             
             Dialog10_lfl_random_analyze d12 = new Dialog10_lfl_random_analyze();
-            a13 = true;
+            loop = true;
             combos_OK = true;
 
-            while (a13)
+            while (loop)
             {
                 if (d12.ShowDialog() == DialogResult.OK)
                 {
@@ -3508,7 +3508,7 @@ namespace Lottery_C_Sharp
                                     continue;
                                 }
                             }
-                            a13 = false;
+                            loop = false;
                             d12.Close();
                         }
                     }
@@ -5694,9 +5694,9 @@ namespace Lottery_C_Sharp
             string s;
             Dialog5_sort_input d5 = new Dialog5_sort_input();
             num1 = -1;
-            bool j16 = true;
+            bool loop = true;
 
-            while (j16)
+            while (loop)
             {
                 d5.textBox1.Text = draws.ToString();
                 d5.label2.Text = "EuroMillions";
@@ -5728,13 +5728,13 @@ namespace Lottery_C_Sharp
                         }
                         else
                         {
-                            j16 = false;
+                            loop = false;
                         }
                     }
                 }
                 else
                 {
-                    j16 = false;
+                    loop = false;
                 }
             }
             d5.Close();
