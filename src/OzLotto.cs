@@ -4647,7 +4647,7 @@ namespace Lottery_C_Sharp
     	public void analysisnums()
         {
             int i, j, sortdraws;
-            bool new2;
+            bool lastloop;
             string hold1, hold2;
             var outFile = new StreamWriter(outputFolderGame + "numbersanalysis.txt");
             outFile.WriteLine("These sorted draws are in sets of 7.");
@@ -4675,20 +4675,20 @@ namespace Lottery_C_Sharp
                 bestpicksnums20[i, 1] = i;
                 bestpicksnums20[i, 2] = 0;
             }
-            var count = draws / 7;
-            new2 = false;
-            bool remainder = (count * 7) < draws;
+            var count = draws / NUMSSORTRANGE;
+            lastloop = false;
+            bool remainder = (count * NUMSSORTRANGE) < draws;
 
             for (i = 1; i <= count; i++)
             {
-                sortdraws = i * 7;
-                if(new2)
+                sortdraws = i * NUMSSORTRANGE;
+                if(lastloop)
                 {
                     sortdraws = draws;
                 }
                 sort(sortdraws);
                 hold1 = sortdraws.ToString();
-                if (new2)
+                if (lastloop)
                 {
                     hold2 = "The Total " + hold1 + " draws";
                 }
@@ -4717,10 +4717,10 @@ namespace Lottery_C_Sharp
                     }
                 }
                 analysis_output(sortnums, NUMLIMIT, outFile);
-                if (i == count && !new2 && remainder)
+                if (i == count && !lastloop && remainder)
                 {
                     i--;
-                    new2 = true;
+                    lastloop = true;
                 }
             }
             bestpicks_output(bestpicksnums20, NUMLIMIT, COMBOS_LIMIT, outFile);
@@ -5017,16 +5017,16 @@ namespace Lottery_C_Sharp
             int i, j, k;
             string line, hold;
             int totalranks2;
-            bool new2,
+            bool lastloop,
                  remainder;
             bool printresults = false;
             analysisnumsrank(printresults);
             var outFile = new StreamWriter(outputFolderGame + "numbersranksaverages.txt");
             outFile.WriteLine("These are the average ranks from the numbers ranks.\r\n");
             outFile.WriteLine("In Notepad, go to Format, and turn off Word Wrap to see the numbers properly.\r\n\r\n");
-            var count = draws / 7;
-            new2 = false;
-            remainder = (count * 7) < draws;
+            var count = draws / NUMSSORTRANGE;
+            lastloop = false;
+            remainder = (count * NUMSSORTRANGE) < draws;
 
             for (i = 1; i <= count; i++)
             {
@@ -5034,8 +5034,8 @@ namespace Lottery_C_Sharp
                 {
                     numsranktot[j] = 0;
                 }
-                totalranks2 = i * 7;
-                if(new2)
+                totalranks2 = i * NUMSSORTRANGE;
+                if(lastloop)
                 { 
                     totalranks2 = draws - 1; 
                 }
@@ -5060,7 +5060,7 @@ namespace Lottery_C_Sharp
                 }
                 j = totalranks2;
                 hold = j.ToString();
-                if (new2)
+                if (lastloop)
                 {
                     line = "The Total " + hold + " draws";
                 }
@@ -5086,10 +5086,10 @@ namespace Lottery_C_Sharp
                     line = line + "           " + hold;
                 }
                 outFile.WriteLine(line + "\r\n");
-                if (i == count && !new2 && remainder)
+                if (i == count && !lastloop && remainder)
                 {
                     i--;
-                    new2 = true;
+                    lastloop = true;
                 }
             }
             outFile.Close();
@@ -5098,7 +5098,7 @@ namespace Lottery_C_Sharp
     	public void analysisxball()
         {
             int i, j;
-            bool new2;
+            bool lastloop;
             int sortdraws;
             string hold1;
             var outFile = new StreamWriter(outputFolderGame + "gameballanalysis.txt");
@@ -5109,29 +5109,29 @@ namespace Lottery_C_Sharp
             string line;
             line = "             Least Drawn                                                 Most Drawn               ";
             outFile.WriteLine(line + "\r\n");
-            for (i = 1; i <= 45; i++)
+            for (i = 1; i <= XLIMIT; i++)
             {
                 bestpicksxball5[i, 1] = i;
                 bestpicksxball5[i, 2] = 0;
             }
-            for (i = 1; i <= 45; i++)
+            for (i = 1; i <= XLIMIT; i++)
             {
                 bestpicksxball10[i, 1] = i;
                 bestpicksxball10[i, 2] = 0;
             }
-            for (i = 1; i <= 45; i++)
+            for (i = 1; i <= XLIMIT; i++)
             {
                 bestpicksxball15[i, 1] = i;
                 bestpicksxball15[i, 2] = 0;
             }
-            var z = draws / 45;
-            new2 = false;
-            bool remainder = (draws / 45) * 45 < draws;
+            var z = draws / XBALLSORTRANGE;
+            lastloop = false;
+            bool remainder = (draws / XBALLSORTRANGE) * XBALLSORTRANGE < draws;
 
             for (i = 1; i <= z; i++)
             {
-                sortdraws = i * 45;
-                if(new2)
+                sortdraws = i * XBALLSORTRANGE;
+                if(lastloop)
                 { 
                     sortdraws = draws;
                 }
@@ -5139,7 +5139,7 @@ namespace Lottery_C_Sharp
                 j = sortdraws;
                 hold1 = j.ToString();
                 string hold;
-                if (new2)
+                if (lastloop)
                 {
                     hold = "The Total " + hold1 + " draws";
                 }
@@ -5152,7 +5152,7 @@ namespace Lottery_C_Sharp
                     hold = "The last " + hold1 + " draws";
                 }
                 outFile.WriteLine("\r\n" + hold);
-                for (j = 1; j <= 45; j++)
+                for (j = 1; j <= XLIMIT; j++)
                 {
                     if (j <= 10)
                     {
@@ -5164,10 +5164,10 @@ namespace Lottery_C_Sharp
                     }
                 }
                 analysis_output(sortxball, XLIMIT, outFile);
-                if (i == z && !new2 && remainder)
+                if (i == z && !lastloop && remainder)
                 {
                     i--;
-                    new2 = true;
+                    lastloop = true;
                 }
             }
             bestpicks_output(bestpicksxball10, XLIMIT, 10, outFile);
