@@ -5373,9 +5373,9 @@ namespace Lottery_C_Sharp
 			}
 
 
-			int grp_max = draws / 10;
+			int grp_max = draws / NUMSSORTRANGE;
 			last_time = false;
-			if (grp_max * 10 < draws)
+			if (grp_max * NUMSSORTRANGE < draws)
 			{
 				extra_draws = true;
 			}
@@ -5385,7 +5385,7 @@ namespace Lottery_C_Sharp
 			}
 			for (j = 1; j <= grp_max; j++)
 			{
-				k = j * 10;
+				k = j * NUMSSORTRANGE;
 				if (last_time)
 				{
 					k = draws;
@@ -5680,9 +5680,9 @@ namespace Lottery_C_Sharp
 			StreamWriter sw = new StreamWriter(outputFolderGame + "numbersranksaverages.txt");
 			sw.WriteLine("These are the average ranks from the numbers ranks.\r\n");
 			sw.WriteLine("In Notepad, go to Format, and turn off Word Wrap to see the numbers properly.\r\n\r\n");
-			grp_max = draws / 10;
+			grp_max = draws / NUMSSORTRANGE;
 			last_time = false;
-			if (grp_max * 10 < draws)
+			if (grp_max * NUMSSORTRANGE < draws)
 			{
 				extra_draws = true;
 			}
@@ -5696,7 +5696,7 @@ namespace Lottery_C_Sharp
 				{
 					numsranktot[i] = 0;
 				}
-				sortdraws = j * 10;
+				sortdraws = j * NUMSSORTRANGE;
 				if (last_time)
 				{
 					sortdraws = draws - 1;
@@ -5785,9 +5785,9 @@ namespace Lottery_C_Sharp
 				bestpicksxball15[i, 1] = i;
 				bestpicksxball15[i, 2] = 0;
 			}
-			grp_max = draws / 10;
+			grp_max = draws / XBALLSORTRANGE;
 			last_time = false;
-			if (grp_max * 10 < draws)
+			if (grp_max * XBALLSORTRANGE < draws)
 			{
 				extra_draws = true;
 			}
@@ -5797,7 +5797,7 @@ namespace Lottery_C_Sharp
 			}
 			for (j = 1; j <= grp_max; j++)
 			{
-				k = j * 10;
+				k = j * XBALLSORTRANGE;
 				if (last_time)
 				{
 					k = draws;

@@ -3567,9 +3567,9 @@ namespace Lottery_C_Sharp
             outfile.WriteLine("\r\n" + line + "\r\n");
             outfile.WriteLine("\r\n\r\n");
             long half = NUMLIMIT / 2;
-            float test = (rng_max * 6 / 2);
-            float percent5 = ((test - rng_less_than_half) / test) * 100;
-            float percent6 = ((test - rng_greater_than_half) / test) * 100;
+            float half_count = (rng_max * 6 / 2);
+            float percent5 = ((half_count - rng_less_than_half) / half_count) * 100;
+            float percent6 = ((half_count - rng_greater_than_half) / half_count) * 100;
             line = "Half of number range (60 / 2) = " + half + "\r\n\r\n";
             line = line + "Less than or equal to " + half + " = " + rng_less_than_half
                     + "\r\n\r\n";
