@@ -542,8 +542,10 @@ namespace Lottery_C_Sharp
                     readnums();
                 }
                 else
+                {
                     readnums();
                     MessageBox.Show("Your file should be updated now.");
+                }
             }
 
             else

@@ -96,6 +96,10 @@ namespace Lottery_C_Sharp.Tests
 			Ui.Run(Menu, "Update numbers", "Yes");
 			Assert.Equal(Download_failed, Ui.Messages.Last());
 			Assert.Equal(File.ReadAllLines(Seed), File.ReadAllLines(Ui.Input(Input_file)));
+			File.WriteAllText(served, "");
+			Ui.Run(Menu, "Update numbers", "Yes");
+			Assert.Contains("Your file did not download correctly. It is showing empty.", Ui.Messages);
+			Assert.DoesNotContain("Your file should be updated now.", Ui.Messages);
 			string[] draw = Appended_line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 			draw[2] = (Highest_number + 1).ToString();
 			File.WriteAllText(served, File.ReadAllText(Seed) + string.Join("  ", draw) + "\n");
